@@ -1,0 +1,5 @@
+namespace MIRIVEL;
+
+public partial class AssetsPage : ContentPage
+{
+}

@@ -1,0 +1,21 @@
+using Microsoft.Maui.Controls;
+using Microsoft.Maui.Media;
+using Microsoft.Maui.Storage;
+using MIRIVEL.AssetGroups;
+using MIRIVEL.Assets;
+using MIRIVEL.AssetSubcategories;
+using MIRIVEL.Clients;
+using MIRIVEL.Rentals;
+using MIRIVEL.Services;
+using System.Net.Http;
+using System.Net.Http.Headers;
+using System.Net.Http.Json;
+using System.Text.Json;
+using System.Web;
+
+namespace MIRIVEL;
+
+
+public partial class ClientsPage : ContentPage
+{
+}

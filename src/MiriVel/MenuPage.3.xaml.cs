@@ -1,0 +1,7 @@
+using Microsoft.Maui.Controls;
+
+namespace MIRIVEL;
+
+public partial class MenuPage : ContentPage
+{
+}

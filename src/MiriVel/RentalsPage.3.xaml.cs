@@ -1,0 +1,11 @@
+using MIRIVEL.Models;
+using MIRIVEL.Services;
+
+namespace MIRIVEL;
+
+public partial class RentalsPage : ContentPage
+{
+    private sealed partial class RentalItem
+    {
+    }
+}

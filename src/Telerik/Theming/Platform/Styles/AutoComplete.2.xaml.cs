@@ -1,0 +1,7 @@
+using Microsoft.Maui.Controls;
+
+namespace Telerik.Theming.Platform.Styles;
+
+public partial class AutoComplete : ResourceDictionary
+{
+}

@@ -1,0 +1,21 @@
+using Microsoft.Maui.Controls;
+using Microsoft.Maui.Controls.Xaml;
+
+namespace Telerik.Theming.Platform.Styles
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    [XamlFilePath("TelerikTheming\\Styles\\Platform\\DataGrid.xaml")]
+    public partial class DataGrid : ResourceDictionary
+    {
+        private sealed partial class StyleHelper
+        {
+            /// <summary>
+            /// Declared explicitly with an empty body; construction of StyleHelper does no setup of
+            /// its own.
+            /// </summary>
+            public StyleHelper()
+            {
+            }
+        }
+    }
+}

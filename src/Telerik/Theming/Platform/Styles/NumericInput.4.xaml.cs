@@ -1,0 +1,10 @@
+using Microsoft.Maui.Controls;
+using Microsoft.Maui.Controls.Xaml;
+
+namespace Telerik.Theming.Platform.Styles;
+
+[XamlCompilation(XamlCompilationOptions.Compile)]
+[XamlFilePath("TelerikTheming\\Styles\\Platform\\NumericInput.xaml")]
+public partial class NumericInput : ResourceDictionary
+{
+}

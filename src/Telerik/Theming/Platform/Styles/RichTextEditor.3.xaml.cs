@@ -1,0 +1,17 @@
+namespace Telerik.Theming.Platform.Styles {
+	using Microsoft.Maui.Controls;
+	using Microsoft.Maui.Controls.Xaml; 
+	
+	[XamlFilePath("TelerikTheming\\Styles\\Platform\\RichTextEditor.xaml")]
+	[XamlCompilation(XamlCompilationOptions.Compile)]
+	public partial class RichTextEditor : ResourceDictionary {
+		private sealed partial class ResourceScope {
+			/// <summary>
+			/// The class is private, so only RichTextEditor can create it; construction sets no
+			/// state.
+			/// </summary>
+			public ResourceScope() {
+			}
+		}
+	}
+}

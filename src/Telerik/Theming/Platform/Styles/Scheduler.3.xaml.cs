@@ -1,0 +1,9 @@
+using Microsoft.Maui.Controls.Xaml;
+namespace Telerik.Theming.Platform.Styles
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    [XamlFilePath("TelerikTheming\\Styles\\Platform\\Scheduler.xaml")]
+    public partial class Scheduler : Microsoft.Maui.Controls.ResourceDictionary
+    {
+    }
+}

@@ -1,0 +1,20 @@
+using System.Runtime.CompilerServices;
+using Microsoft.Maui.Controls;
+using Microsoft.Maui.Controls.Xaml;
+
+namespace Telerik.Theming.Platform.Styles;
+
+[XamlCompilation(XamlCompilationOptions.Compile)]
+[XamlFilePath("TelerikTheming\\Styles\\Platform\\AIPrompt.xaml")]
+public partial class AIPrompt : ResourceDictionary
+{
+    private sealed partial class ee
+    {
+        /// <summary>
+        /// The parameterless constructor does no work, so creating an instance has no side effects.
+        /// </summary>
+        public ee()
+        {
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using Microsoft.Maui.Controls;
+using Microsoft.Maui.Controls.Xaml;
+
+namespace Telerik.Theming.Platform.Styles;
+
+[XamlCompilation(XamlCompilationOptions.Compile)]
+[XamlFilePath("TelerikTheming\\Styles\\Platform\\Toolbar.xaml")]
+public partial class Toolbar : ResourceDictionary
+{
+    /// <summary>
+    /// Nested holder with no members; the constructor does nothing beyond default object creation.
+    /// </summary>
+    private sealed class ToolbarResources
+    {
+        public ToolbarResources()
+        {
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using Microsoft.Maui.Controls;
+namespace Telerik.Theming.Platform.Styles;
+
+[Microsoft.Maui.Controls.Xaml.XamlCompilation(Microsoft.Maui.Controls.Xaml.XamlCompilationOptions.Compile)]
+[Microsoft.Maui.Controls.Xaml.XamlFilePath("TelerikTheming\\Styles\\Platform\\Toolbar.xaml")]
+public partial class Toolbar : ResourceDictionary
+{
+	/// <summary>
+	/// Private and sealed, so only Toolbar can create it and nothing can derive from it.
+	/// </summary>
+	private sealed class Holder
+	{
+		/// <summary>
+		/// Takes no arguments and does no work.
+		/// </summary>
+		public Holder()
+		{
+		}
+	}
+}

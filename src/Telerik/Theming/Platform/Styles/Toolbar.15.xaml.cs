@@ -1,0 +1,10 @@
+namespace Telerik.Theming.Platform.Styles
+{
+    /// <summary>
+    /// Resources come from the compiled XAML; this class adds no members.
+    /// </summary>
+    [global::Microsoft.Maui.Controls.Xaml.XamlCompilation(global::Microsoft.Maui.Controls.Xaml.XamlCompilationOptions.Compile)]
+    public class Toolbar : global::Microsoft.Maui.Controls.ResourceDictionary
+    {
+    }
+}
