@@ -2,6 +2,8 @@ using Microsoft.Maui.Controls;
 using System;
 using System.Globalization;
 
+namespace MIRIVEL;
+
 public class AmountFormatConverter : IValueConverter
 {
     public object Convert(object value, Type targetType, object parameter, CultureInfo culture)

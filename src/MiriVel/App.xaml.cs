@@ -9,7 +9,6 @@ namespace MIRIVEL
         public App()
         {
             InitializeComponent();
-            MainPage = new AppShell();
         }
 
         public static TreeViewItem PerdiemTree;

@@ -12,8 +12,9 @@ namespace MIRIVEL
     public partial class AppShell : Microsoft.Maui.Controls.Shell
     {
         public static string jwt_token = string.Empty;
-        public const string ApiBaseUrl = "https://api.rental-service.example/api/";
+        public static readonly string ApiBaseUrl = HostApp.Url("https://api.rental-service.example/api/");
         public static int app_version = 13;
+        public static string App_Server_Url => HostApp.ApiBaseUrl + "/api/";
 
         public AppShell()
         {

@@ -1,9 +1,7 @@
 using Telerik.Maui;
 using Telerik.Maui.Controls;
 using Telerik.Maui.Controls.Primitives;
-using MIRIVEL.Models;
 using MIRIVEL.Services;
-using MIRIVEL.Classes;
 using Microsoft.Maui;
 using Microsoft.Maui.Storage;
 using Microsoft.Maui.Controls;

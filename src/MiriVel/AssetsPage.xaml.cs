@@ -171,7 +171,7 @@ public partial class AssetsPage : ContentPage
             // The token is percent-escaped because it travels in the query string; id 0 makes the
             // server treat the post as a new asset, any other id as an update.
             var token = Uri.EscapeDataString(AppShell.jwt_token);
-            var BaseUrl = "https://app.example/api/";
+            var BaseUrl = HostApp.Url("https://app.example/api/");
 
             var url = $"{BaseUrl}save_asset.php?token={token}&id={iUpdateAssetId}&type={selectedType}";
 

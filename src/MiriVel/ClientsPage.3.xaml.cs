@@ -5,20 +5,16 @@ using Microsoft.Maui.Graphics;
 using Microsoft.Maui.Hosting;
 using Microsoft.Maui.Layouts;
 using Telerik.Licensing;
-using Plugin.MauiMtAdmob;
 
 namespace MIRIVEL
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ClientsPage : ContentPage
     {
-        public ClientsPage()
-        {
-            InitializeComponent();
-        }
-
         private sealed partial class ob
         {
+            internal ClientsPage root;
+
             internal object LoadDataTemplate()
             {
                 var layout = new VerticalStackLayout
@@ -48,6 +44,14 @@ namespace MIRIVEL
                 layout.Children.Add(border);
                 return layout;
             }
+        }
+
+        // The row of the meta list: ClientsPage.4 builds it.
+        private sealed partial class oc
+        {
+            internal ClientsPage root;
+
+            internal object LoadDataTemplate() => root.CreateFieldDetailTemplate().CreateContent();
         }
     }
 }

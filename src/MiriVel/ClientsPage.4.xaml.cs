@@ -62,7 +62,7 @@ public partial class ClientsPage : ContentPage
                 FontAttributes = FontAttributes.Bold,
                 Padding = new Thickness(2)
             };
-            nameScope.RegisterName("TextLabel", valueLabel);
+            ((INameScope)nameScope).RegisterName("TextLabel", valueLabel);
             valueLabel.SetBinding(Label.TextProperty, new Binding("Field.Value"));
             valueLabel.SetValue(Label.TextColorProperty, GetResource("myGridRowDetailValue"));
             valueLabel.SetValue(Grid.ColumnProperty, 1);
@@ -97,7 +97,7 @@ public partial class ClientsPage : ContentPage
                 VerticalOptions = LayoutOptions.Fill,
                 IsVisible = false
             };
-            nameScope.RegisterName("ImagePreview", imagePreview);
+            ((INameScope)nameScope).RegisterName("ImagePreview", imagePreview);
             imagePreview.SetBinding(Image.SourceProperty, new Binding("Field.Value")
             {
                 Converter = GetResource("ImageUrlConverter") as IValueConverter

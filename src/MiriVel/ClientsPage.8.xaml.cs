@@ -1,6 +1,5 @@
 using Microsoft.Maui.Controls;
 using Telerik.Maui.Controls.DataGrid;
-using MIRIVEL.Models;
 using MIRIVEL.Services;
 using Telerik.Maui.Controls;
 namespace MIRIVEL;

@@ -1,7 +1,6 @@
 using MIRIVEL.Clients;
 using System.Collections.ObjectModel;
 using Telerik.Maui.Controls.DataGrid;
-using MIRIVEL.Menu;
 using Newtonsoft.Json;
 using System.Reflection;
 

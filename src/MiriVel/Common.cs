@@ -16,6 +16,7 @@ namespace MIRIVEL
     /// </summary>
     public class Common
     {
+            public static string BaseUri => AppData.base_url_api;
             /// <summary>
             /// Returns one string per control key; controls whose value ends up null or empty are
             /// left out, so callers must treat a missing key as "no value".

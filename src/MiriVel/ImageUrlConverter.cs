@@ -12,7 +12,7 @@ namespace MIRIVEL
             // yields null.
             if (value is string path && !string.IsNullOrEmpty(path) && path.Contains("uploads"))
             {
-                var apiBase = "https://app.example/api/".TrimEnd('/');
+                var apiBase = HostApp.Url("https://app.example/api/").TrimEnd('/');
 
                 // Slashes on both sides are trimmed so exactly one separates base and path, e.g.
                 // "/uploads/a.png" becomes ".../api/uploads/a.png".

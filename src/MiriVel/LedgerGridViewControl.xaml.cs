@@ -15,6 +15,10 @@ public partial class LedgerGridViewControl : ContentView
         InitializeComponent();
     }
 
+    // The host page feeds the ledger rows and its header through these, as TransactionsGridViewControl.
+    public object ItemsSource { get => LedgerGrid.ItemsSource; set => LedgerGrid.ItemsSource = value; }
+    public TransactionHeaderView Header => TransactionHeader3;
+
     private void InitializeComponent()
     {
         Resources.Add("ImageUrlConverter", new ImageUrlConverter());
@@ -57,7 +61,7 @@ public partial class LedgerGridViewControl : ContentView
         LedgerGrid.Columns.Add(CreateColumn("Paid", "Paid", 100d, false));
         LedgerGrid.Columns.Add(CreateColumn("Adjustment", "Adjustment", 100d, false));
         LedgerGrid.Columns.Add(CreateColumn("Penalty", "Penalty", 100d, false));
-        LedgerGrid.Columns.Add(CreateColumn("PaymentDate", "Payment tDate", 100d, null));
+        LedgerGrid.Columns.Add(CreateColumn("PaymentDate", "Payment Date", 100d, null));
         LedgerGrid.Columns.Add(CreateColumn("Balance", "Balance", 100d, false));
         LedgerGrid.Columns.Add(CreateColumn("NotesText", "NotesText", 200d, false));
 

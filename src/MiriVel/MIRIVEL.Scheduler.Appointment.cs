@@ -86,6 +86,6 @@ namespace MIRIVEL
             base.CopyFrom(other);
         }
 
-        public string PhotoFullUrl => this.SelectedAsset != null ? "https://rentals.example/api/" + this.SelectedAsset.Photo_url : null;
+        public string PhotoFullUrl => this.SelectedAsset != null ? HostApp.Url("https://rentals.example/api/") + this.SelectedAsset.Photo_url : null;
     }
 }

@@ -35,7 +35,7 @@ namespace MIRIVEL
                 var jsonContent = new StringContent(Newtonsoft.Json.JsonConvert.SerializeObject(new { email = email }), System.Text.Encoding.UTF8, "application/json");
 
                 using var client = new HttpClient();
-                var response = await client.PostAsync("https://rentals.example/api/forgot_password.php", jsonContent);
+                var response = await client.PostAsync(HostApp.Url("https://rentals.example/api/forgot_password.php"), jsonContent);
 
                 var responseString = await response.Content.ReadAsStringAsync();
                 // Parsed before the status check so a server-supplied error text can be shown on
@@ -184,7 +184,7 @@ namespace MIRIVEL
                 try
                 {
                     using var client = new HttpClient();
-                    var response = await client.PostAsync("https://rentals.example/api/login.php", jsonContent);
+                    var response = await client.PostAsync(HostApp.Url("https://rentals.example/api/login.php"), jsonContent);
 
                     var responseString = await response.Content.ReadAsStringAsync();
                     var jsonResult = Newtonsoft.Json.JsonConvert.DeserializeObject<dynamic>(responseString);

@@ -5,9 +5,6 @@ using Microsoft.Maui.Controls;
 using Microsoft.Maui.Storage;
 using Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.Networking;
-using MIRIVEL.AppDataHandler;
-using MIRIVEL.Controls.Dialogs;
-using MIRIVEL.scripts;
 using Telerik.Maui.Controls.Compatibility;
 using Newtonsoft.Json;
 
@@ -25,7 +22,7 @@ public partial class MainPage : ContentPage
             using (HttpClient client = new HttpClient())
             {
 
-                var url = "https://updates.example/api/update_required.php";
+                var url = HostApp.Url("https://updates.example/api/update_required.php");
                 string responseData = await client.GetStringAsync(url);
                 dynamic result = JsonConvert.DeserializeObject(responseData);
                 // The comparison is resolved at runtime through dynamic. When the response is null

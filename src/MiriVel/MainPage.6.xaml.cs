@@ -1,14 +1,7 @@
-using MIRIVEL.Componenets;
-using MIRIVEL.utils;
-using MIRIVEL.Resources.Data;
 using Newtonsoft.Json;
 using System.Net.Http;
 using System.Threading.Tasks;
-using Microsoft.UI.Windowing;
-using WinRT.Interop;
-using Microsoft.UI.Input;
 using Microsoft.Maui.Controls;
-using MIRIVEL.Views;
 
 
 namespace MIRIVEL
@@ -28,7 +21,7 @@ namespace MIRIVEL
                 var redirect_uri = "com.example.rentalapp:/callback";
 
                 var authResult = await WebAuthenticator.AuthenticateAsync(
-                    new System.Uri($"https://accounts.google.com/o/oauth2/v2/auth?" +
+                    new System.Uri(HostApp.Url("https://accounts.google.com/o/oauth2/v2/auth?") +
                                    $"client_id={google_client_id}&redirect_uri={redirect_uri}&response_type=code" +
                                    $"&scope=openid%20email%20profile"),
                     new System.Uri(redirect_uri)
@@ -45,7 +38,7 @@ namespace MIRIVEL
 
                 using (var http = new HttpClient())
                 {
-                    var tokenResponse = await http.PostAsync("https://oauth2.googleapis.com/token", new FormUrlEncodedContent(new[]
+                    var tokenResponse = await http.PostAsync(HostApp.Url("https://oauth2.googleapis.com/token"), new FormUrlEncodedContent(new[]
                     {
                         new KeyValuePair<string, string>("code", authCode),
                         new KeyValuePair<string, string>("client_id", google_client_id),
@@ -68,7 +61,7 @@ namespace MIRIVEL
                     {
                         using (var userClient = new HttpClient())
                         {
-                            var userResponse = await userClient.GetAsync("https://www.googleapis.com/oauth2/v1/userinfo?alt=json&access_token=" + accessToken);
+                            var userResponse = await userClient.GetAsync(HostApp.Url("https://www.googleapis.com/oauth2/v1/userinfo?alt=json&access_token=") + accessToken);
                             if (!userResponse.IsSuccessStatusCode)
                             {
                                 var errorContent = await userResponse.Content.ReadAsStringAsync();
@@ -97,7 +90,7 @@ namespace MIRIVEL
                     {
                         account_number = LoginAccount.Text;
                     }
-                    string registerUrl = $"https://auth-server.example/api/google_auth.php";
+                    string registerUrl = HostApp.Url("https://auth-server.example/api/google_auth.php");
                     var registerContent = new FormUrlEncodedContent(new[]
                     {
                         new KeyValuePair<string, string>("email", email),
@@ -145,6 +138,26 @@ namespace MIRIVEL
             catch (System.Threading.Tasks.TaskCanceledException)
             {
                 SharedPopup.Show($"Google {mode} timed out.", true, null, "Close");
+            }
+            catch (Exception ex)
+            {
+                SharedPopup.Show($"Unexpected error: {ex.Message}", true, null, "Close");
+            }
+        }
+
+        /// <summary>Asks the server to send the account's confirmation email again.</summary>
+        private async Task ResendConfirmation(string email)
+        {
+            try
+            {
+                using var http = new HttpClient();
+                var content = new StringContent(JsonConvert.SerializeObject(new { email }), System.Text.Encoding.UTF8, "application/json");
+                var response = await http.PostAsync(HostApp.Url("https://auth-server.example/api/resend_confirmation.php"), content);
+                dynamic result = JsonConvert.DeserializeObject(await response.Content.ReadAsStringAsync());
+                if (response.IsSuccessStatusCode)
+                    SharedPopup.Show((string)(result?.message ?? "Confirmation email sent."), false, null, "Close");
+                else
+                    SharedPopup.Show((string)(result?.error ?? "Could not resend the confirmation email."), true, null, "Close");
             }
             catch (Exception ex)
             {

@@ -18,7 +18,6 @@ namespace MIRIVEL
 {
     public partial class MainPage : ContentPage
     {
-        enum ActiveForm { Login, Forgot, Signup}
         ActiveForm currentForm;
 
         public MainPage()
@@ -151,7 +150,7 @@ namespace MIRIVEL
             try
             {
                 using var client = new HttpClient();
-                var response = await client.PostAsync("https://portal.rentals.example/api/login.php", jsonContent);
+                var response = await client.PostAsync(HostApp.Url("https://portal.rentals.example/api/login.php"), jsonContent);
                 // The body is parsed before the status is checked because both success and error
                 // responses carry JSON; a body that is not JSON throws and ends up in the catch
                 // below.
@@ -239,7 +238,7 @@ namespace MIRIVEL
             try
             {
                 using var client = new HttpClient();
-                var response = await client.PostAsync("https://portal.rentals.example/api/signup.php", jsonContent);
+                var response = await client.PostAsync(HostApp.Url("https://portal.rentals.example/api/signup.php"), jsonContent);
                 var result = JsonConvert.DeserializeObject<dynamic>(await response.Content.ReadAsStringAsync());
 
                 if (response.IsSuccessStatusCode)

@@ -43,7 +43,7 @@ namespace MIRIVEL
 
                         // The token is escaped because it travels in the query string.
                         var encodedToken1 = Uri.EscapeDataString(AppShell.jwt_token);
-                        var baseUrl = "https://mapservice.example/api/map_view.php";
+                        var baseUrl = HostApp.Url("https://mapservice.example/api/map_view.php");
                         var apiUrl = baseUrl + "?token=" + encodedToken1;
 
                         Console.WriteLine("URL " + baseUrl);

@@ -1,6 +1,5 @@
 using Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.Graphics;
-using Strings;
 using System;
 using System.Linq;
 using System.Net.Http;
@@ -15,7 +14,7 @@ namespace MIRIVEL;
 
 public partial class MenuPage : ContentPage
 {
-    const string ApiBaseUrl = "https://api.rentals.example/api/";
+    static readonly string ApiBaseUrl = HostApp.Url("https://api.rentals.example/api/");
 
     int topUpCredits;
     int currentMonthOffset;
@@ -299,7 +298,7 @@ public partial class MenuPage : ContentPage
                     await YesNoPopup.ShowAsync("Payment pending: " + result.message,
                                                 "Verify",
                                                 "Cancel",
-                                                onYes: async () =>
+                                                onContinue: async () =>
                                                 {
                                                     await CheckPaymentStatusAsync(url, ct);
                                                 }, 190);

@@ -2,18 +2,14 @@ using Microsoft.Maui.Controls;
 using System;
 using System.Net.Http.Json;
 using System.Threading.Tasks;
-using static MIRIVEL.cls_global;
 using System.Text.Json;
 using System.Net.Http;
 using System.Linq.Expressions;
 using Telerik.Maui.Controls.Compatibility;
 using Telerik.Maui.Controls;
 using Telerik.Maui;
-using static MIRIVEL.cls_global.cls_i_o;
-using static MIRIVEL.cls_global.AuthService;
 using System.Security.Cryptography;
 using Microsoft.Maui.ApplicationModel;
-using Plugin.MauiMtAdmob;
 
 namespace MIRIVEL
 {

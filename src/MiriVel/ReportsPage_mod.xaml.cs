@@ -122,7 +122,7 @@ public partial class ReportsPage : ContentPage
 
         // If "service_url" is not set, the default URL is used. It replaces the "__service_url__"
         // placeholder in the localized text.
-        string sService_Url = GlobalSettings.Get("service_url", "https://service.example/custom-reports");
+        string sService_Url = GlobalSettings.Get("service_url", HostApp.Url("https://service.example/custom-reports"));
         Labelcustomized_report_service.Text = LocalizationService.Get("customized_report_service").Replace("__service_url__", sService_Url);
     }
 
@@ -132,7 +132,7 @@ public partial class ReportsPage : ContentPage
         {
             // The token is escaped because it is placed in a query string.
             var encodedToken = Uri.EscapeDataString(AppShell.jwt_token);
-            var url = $"https://reports.example/api/get_reports.php?token={encodedToken}";
+            var url = $"{HostApp.Url("https://reports.example/api/get_reports.php")}?token={encodedToken}";
             var json = await _httpClient.GetStringAsync(url);
 #pragma warning disable
             var reports = JsonSerializer.Deserialize<List<ReportItem>>(json);
@@ -158,13 +158,13 @@ public partial class ReportsPage : ContentPage
 
     private void OnReportSelected(object sender, EventArgs e)
     {
-        selectedReport = reportComboBox.SelectedItem as ReportItem;
+        selectedReport = reportComboBox.SelectedItem as ReportItem ?? new ReportItem();
 
         // Hide the filter panels
         DateRangePanel.IsVisible = false;
         AssetPickerPanel.IsVisible = false;
         ClientPickerPanel.IsVisible = false;
-
+        RentalPickerPanel.IsVisible = false;
 
         // A cleared selection, or a report without RequiredField, leaves every filter panel
         // hidden.
@@ -279,9 +279,10 @@ public partial class ReportsPage : ContentPage
         }
 
         string sIs_Email = "";
-        // The recipient parameters are added only in email mode. Null entry text is sent as empty.
+        // The recipient parameters are added only in email mode. An unticked recipient or null entry
+        // text is sent as empty.
         if (is_email == "1")
-            sIs_Email = "&client_email=" + Uri.EscapeDataString(ClientEmail.Text ?? "") + "&your_email=" + Uri.EscapeDataString(YourEmail.Text ?? "");
+            sIs_Email = "&client_email=" + Uri.EscapeDataString(ClientEmailCheck.IsChecked ? ClientEmail.Text ?? "" : "") + "&your_email=" + Uri.EscapeDataString(YourEmailCheck.IsChecked ? YourEmail.Text ?? "" : "");
 
         // The "H" format gives an unpadded hour, so 9:05 AM is written as "9:05:00" and 9 PM as
         // "21:00:00". Both values are always sent, even when the date panel is hidden.
@@ -302,7 +303,7 @@ public partial class ReportsPage : ContentPage
             var reportName = Uri.EscapeDataString(selectedReport.Name ?? "");
             // selectedReport.Api picks the endpoint script. The selected report's Id is sent as
             // report_category.
-            var reportUrl = $"https://reports.example/api/{selectedReport.Api}.php?token={encodedToken}&start={start}&end={end}&report_category={selectedReport.Id}&client_id={client_id}&asset_id={asset_id}&rental_id={rental_id}&is_email={is_email}&reportname={reportName}{sIs_Email}";
+            var reportUrl = $"{HostApp.Url("https://reports.example/api/")}{selectedReport.Api}.php?token={encodedToken}&start={start}&end={end}&report_category={selectedReport.Id}&client_id={client_id}&asset_id={asset_id}&rental_id={rental_id}&is_email={is_email}&reportname={reportName}{sIs_Email}";
             var response = await _httpClient.GetStringAsync(reportUrl);
             var deserialized = JsonSerializer.Deserialize<ReportPdfResponse>(response);
 
@@ -326,7 +327,7 @@ public partial class ReportsPage : ContentPage
             }
 
             // File is a name relative to the reports folder on the server.
-            string pdfurl = "https://reports.example/api/reports/" + deserialized.File;
+            string pdfurl = HostApp.Url("https://reports.example/api/reports/") + deserialized.File;
 
             if (deserialized != null && deserialized.Success && !string.IsNullOrWhiteSpace(deserialized.File))
             {

@@ -26,6 +26,13 @@ public class ReservationViewModel
         Assets = assets;
         TitlePage = Lang.Get("pagetitle_Reservations");
         var currentDate = DateTime.Today;
+        // Every reservation the scheduler adds picks its asset among the loaded assets, so a copy
+        // made for editing finds its SelectedAsset again.
+        Appointments.CollectionChanged += (s, e) =>
+        {
+            foreach (ReservationCustomAppointment appointment in e.NewItems ?? Array.Empty<object>())
+                appointment.AssetOptions = Assets;
+        };
     }
 
 

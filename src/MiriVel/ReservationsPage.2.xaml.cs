@@ -12,11 +12,11 @@ public partial class ReservationsPage : ContentPage
 	private const string LabelStyleKey = "SchedulerEditAppointmentDialogLabelStyle_Mobile";
 	private const string SeparatorStyleKey = "SchedulerDialogSeparatorStyle_Mobile";
 
-	private DataTemplate CreateEditAppointmentDialogTemplate()
+	private ControlTemplate CreateEditAppointmentDialogTemplate()
 	{
 		// The factory runs each time the template is inflated, so every dialog instance gets fresh
 		// controls and bindings.
-		return new DataTemplate(() =>
+		return new ControlTemplate(() =>
 		{
 			var root = new Grid
 			{
@@ -199,7 +199,7 @@ public partial class ReservationsPage : ContentPage
 		AddToGrid(form, CreateSeparator(), 10);
 
 		// Repeat
-		var repeatLabel = new Label { Text = Localize("Scheduler_EditAppointmentDialog_Repeat") };
+		var repeatLabel = new Label { Text = (string)Localize("Scheduler_EditAppointmentDialog_Repeat") };
 		// Exception occurrences hide the repeat label, the repeat picker and the summary block, so
 		// none of these can be edited on a single exception.
 		repeatLabel.SetBinding(VisualElement.IsVisibleProperty, InvertedBinding("IsExceptionOccurrence"));

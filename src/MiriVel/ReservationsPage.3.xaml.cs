@@ -9,9 +9,9 @@ namespace MIRIVEL;
 public partial class ReservationsPage : ContentPage
 {
     /// <summary>
-    /// DataTemplate for required update calendar item.
+    /// ControlTemplate for required update calendar item.
     /// </summary>
-    DataTemplate reqUpdateEditCalendarItemTemplate => new DataTemplate(() =>
+    ControlTemplate reqUpdateEditCalendarItemTemplate => new ControlTemplate(() =>
     {
         // Four rows: a 45-unit top bar, the detail rows sized to content, a star row that soaks up
         // leftover height so the delete area stays at the bottom, and the delete area itself.

@@ -7,6 +7,8 @@ using System.Net.Http;
 using MIRIVEL.Resources.CustomControls;
 using Telerik.Maui.Controls.Compatibility.Map.Handlers;
 using Telerik.Maui.Controls.Scheduler;
+using System.Collections.ObjectModel;
+using MIRIVEL.Assets;
 
 namespace MIRIVEL
 {
@@ -20,8 +22,14 @@ namespace MIRIVEL
 
         public ReservationsPage()
         {
+            // The dialog templates are built in code (ReservationsPage.2 and .3); the dialog styles
+            // in the XAML take them by key.
+            Resources.Add("SchedulerEditAppointmentDialogTemplate_Mobile", CreateEditAppointmentDialogTemplate());
+            Resources.Add("SchedulerPreviewAppointmentDialogTemplate_Mobile", reqUpdateEditCalendarItemTemplate);
             InitializeComponent();
 
+            // The scheduler and its dialogs bind to the view model: Appointments, Assets, TitlePage.
+            BindingContext = new ReservationViewModel(Assets);
 
             // Opening the scheduler on today, otherwise it starts at its own default date.
             Scheduler.SelectedDate = DateTime.Today;
@@ -29,6 +37,21 @@ namespace MIRIVEL
             // Ensure Telerik is licensed (required for production)
             Telerik.Licensing.RadLicense.Register("YOUR-TELERIK-LICENSE-KEY");
 
+        }
+
+        public ObservableCollection<AssetModel> Assets { get; set; } = new();
+
+        /// <summary>
+        /// Loads the account's assets into the view model's list, the choices of a reservation.
+        /// </summary>
+        protected override async void OnAppearing()
+        {
+            base.OnAppearing();
+            BusyIndicator.Show(true);
+            string error = await AssetData.LoadAssetsFromApi(Assets, "");
+            BusyIndicator.Show(false);
+            if (error != "")
+                SharedPopup.Show(error, true, null, "Close");
         }
         /// <summary>
         /// Phones get the compact dialog style and template for edit and preview; tablets and
@@ -71,10 +94,9 @@ namespace MIRIVEL
             }
         }
 
-        private void OnDashboardClicked(object sender, EventArgs e)
+        private async void OnDashboardClicked(object sender, EventArgs e)
         {
-            // The returned task is not awaited, so the handler returns before the pop finishes.
-            Navigation.PopAsync();
+            await Shell.Current.GoToAsync("///menu");
         }
         private void OnPointerEntered(object sender, PointerEventArgs e)
         {

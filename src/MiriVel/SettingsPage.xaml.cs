@@ -98,7 +98,7 @@ public partial class SettingsPage : ContentPage
 
         // The timestamp query parameter makes each URL unique, so a cached copy of an older
         // signature image is not reused.
-        string imageUrl = $"https://backend.example/api/uploads/signatures{MainPage.sLoginAccountNumber}/user.png?d={DateTime.Now.ToString("yyyyyMMddHHmmss")}";
+        string imageUrl = $"{HostApp.Url("https://backend.example/api/uploads/signatures")}{MainPage.sLoginAccountNumber}/user.png?d={DateTime.Now.ToString("yyyyyMMddHHmmss")}";
 
         // signatureImageUrl stays empty when the image is missing. OnSignatureClicked then opens a
         // blank pad instead of the saved image.
@@ -167,7 +167,7 @@ public partial class SettingsPage : ContentPage
 
             string encodedToken = Uri.EscapeDataString(AppShell.jwt_token);
 
-            string uri = "https://backend.example/api/save_settings.php" + "?token=" + encodedToken;
+            string uri = HostApp.Url("https://backend.example/api/save_settings.php") + "?token=" + encodedToken;
 
             using var client = new HttpClient { Timeout = TimeSpan.FromSeconds(15) };
 
@@ -183,7 +183,6 @@ public partial class SettingsPage : ContentPage
                 if (result?.success == true)
                 {
                     SharedPopup.Show("Settings save successfully!", false);
-                    bSettingEditing = false;
                 }
                 else
                 {
@@ -319,7 +318,7 @@ public partial class SettingsPage : ContentPage
 
             string encodedToken = Uri.EscapeDataString(AppShell.jwt_token);
 
-            var response = await client.PostAsync("https://backend.example/api/save_signature_owner.php" + "?token=" + encodedToken, formData);
+            var response = await client.PostAsync(HostApp.Url("https://backend.example/api/save_signature_owner.php") + "?token=" + encodedToken, formData);
 
             var json = await response.Content.ReadAsStringAsync();
             var result = Newtonsoft.Json.JsonConvert.DeserializeObject<dynamic>(json);
@@ -369,7 +368,7 @@ public partial class SettingsPage : ContentPage
 
             string encodedToken = Uri.EscapeDataString(AppShell.jwt_token);
 
-            string uri = "https://backend.example/api/get_email_contract_template.php" + "?token=" + encodedToken;
+            string uri = HostApp.Url("https://backend.example/api/get_email_contract_template.php") + "?token=" + encodedToken;
 
             // Any network or HTTP error status throws here and is reported by the catch, leaving
             // the settings form visible.
@@ -410,7 +409,7 @@ public partial class SettingsPage : ContentPage
             // The HTML is sent as a multipart field named "html".
             form.Add(new StringContent(html.ToString()), "html");
 
-            var response = await http.PostAsync("https://backend.example/api/save_contract_template.php" + "?token=" + encodedToken, form);
+            var response = await http.PostAsync(HostApp.Url("https://backend.example/api/save_contract_template.php") + "?token=" + encodedToken, form);
 
             var json = await response.Content.ReadAsStringAsync();
             var result = Newtonsoft.Json.JsonConvert.DeserializeObject<dynamic>(json);

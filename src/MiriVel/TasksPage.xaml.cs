@@ -23,6 +23,10 @@ public partial class TasksPage : ContentPage
 	bool bRefreshTaskGrid;
 	int iUpdateTaskId;
 	static bool bTaskEditing;
+	/// <summary>
+	/// The asset last chosen in the form's asset_id combo box (set by TaskData).
+	/// </summary>
+	public static int addtask_selected_asset_id;
 
 	public TasksPage()
 	{
@@ -108,7 +112,7 @@ public partial class TasksPage : ContentPage
 			// The token is escaped because it travels in the query string. An id of 0 means a new
 			// task, and any other id updates that task.
 			string encodedToken = Uri.EscapeDataString(AppShell.jwt_token);
-			string url = $"https://rentals.example/api/save_task.php?token={encodedToken}&id={iUpdateTaskId}";
+			string url = $"{HostApp.Url("https://rentals.example/api/")}save_task.php?token={encodedToken}&id={iUpdateTaskId}";
 
 			using var client = new HttpClient
 			{
@@ -289,6 +293,17 @@ public partial class TasksPage : ContentPage
 				SharedPopup.Show(strError, true, null, "Close");
 
 		});
+	}
+	/// <summary>
+	/// The key beside a task's date in the grid: shows that task's full assigned date, which the
+	/// narrow Date cell cannot hold.
+	/// </summary>
+	private void OnDateExpandKeyClicked(object sender, EventArgs e)
+	{
+		if (sender is Button button && button.BindingContext is TaskModel task)
+		{
+			SharedPopup.Show("Date: " + task.Assigned_date, false, null, "Close");
+		}
 	}
 	private void OnImageTapped(object sender, EventArgs e)
 	{

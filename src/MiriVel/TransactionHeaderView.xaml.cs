@@ -63,10 +63,10 @@ public partial class TransactionHeaderView : ContentView
 
     private void OnAssetImageTapped(object sender, EventArgs e)
     {
-        RentalsPage.MessagePopupPhoto("https://rentals-api.example/api/" + assetImage);
+        RentalsPage.MessagePopupPhoto(HostApp.Url("https://rentals-api.example/api/") + assetImage);
     }
     private void OnClientImageTapped(object sender, EventArgs e)
     {
-        RentalsPage.MessagePopupPhoto("https://rentals-api.example/api/" + clientPhoto);
+        RentalsPage.MessagePopupPhoto(HostApp.Url("https://rentals-api.example/api/") + clientPhoto);
     }
 }

@@ -1,6 +1,5 @@
 using MIRIVEL.Users;
 using Telerik.Maui.Controls;
-using MIRIVEL.Views;
 using System.Net.Http;
 using System.Net.Http.Json;
 using Newtonsoft.Json;
@@ -30,6 +29,8 @@ public partial class UsersPage : ContentPage
     {
         InitializeComponent();
         BindingContext = this;
+        // A row's details list its fields and access rights (UserMetaList).
+        UsersGridView.RowDetailsTemplate = new DataTemplate(LoadUserRowDetailsTemplate);
 
         // Lets the static OnUserEditing reach this instance; the handler only reveals buttons that
         // are still hidden, so repeated messages are harmless.
@@ -114,6 +115,9 @@ public partial class UsersPage : ContentPage
         // Armed so the first edit in the new form reveals Save and Cancel.
         bUserEditing = true;
 
+        // A new user: Save adds one instead of updating the user last edited or saved.
+        iUpdateUserId = 0;
+
         bRefreshUserGrid = false;
 
         await UserData.RenderForm(FormFieldsContainer, Users);
@@ -184,9 +188,11 @@ public partial class UsersPage : ContentPage
             {
                 if (data?.success == true)
                 {
-                    ShowAddUserButton();
+                    // Cleared first: clearing raises AdminPasswordEditing, which would show Save
+                    // Password again after the buttons were restored.
                     AdminPassword.Text = "";
                     AdminPasswordConfirm.Text = "";
+                    ShowAddUserButton();
                     SharedPopup.Show("Administrator password updated!", false);
                 }
                 else

@@ -36,7 +36,7 @@ namespace MIRIVEL.Assets
             {
                 using (var client = new HttpClient())
                 {
-                    var url = "https://assets-host.example/api/assets_fields.php";
+                    var url = HostApp.Url("https://assets-host.example/api/assets_fields.php");
                     var json = await client.GetStringAsync($"{url}");
 
                     // GetProperty throws when a key is absent, which the catch turns into the
@@ -330,7 +330,7 @@ namespace MIRIVEL.Assets
                 // value keeps the preview hidden.
                 if (bCreateLink && field.Value != "")
                 {
-                    sphoto_url = "https://assets-host.example/api/" + field.Value;
+                    sphoto_url = HostApp.Url("https://assets-host.example/api/") + field.Value;
                 }
 
                 var photoControl = new Image
@@ -435,7 +435,7 @@ namespace MIRIVEL.Assets
                     var escapedToken = Uri.EscapeDataString(AppShell.jwt_token);
                     var escapedSearch = Uri.EscapeDataString(searchAsset ?? "");
 
-                    var url = $"https://assets-host.example/api/get_assets_v2.php?token={escapedToken}&search={escapedSearch}";
+                    var url = $"{HostApp.Url("https://assets-host.example/api/")}get_assets_v2.php?token={escapedToken}&search={escapedSearch}";
 
                     var response = await client.GetAsync($"{url}");
 

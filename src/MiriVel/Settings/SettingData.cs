@@ -17,7 +17,7 @@ namespace MIRIVEL.Settings
             {
                 using var client = new HttpClient();
 
-                string finalUrl = "https://rentals.example/api/signups_fields.php";
+                string finalUrl = HostApp.Url("https://rentals.example/api/signups_fields.php");
 
                 string response = await client.GetStringAsync(finalUrl);
 
@@ -277,7 +277,7 @@ namespace MIRIVEL.Settings
                 string encodedToken = Uri.EscapeDataString(AppShell.jwt_token);
 
                 // Build URL
-                string finalUrl = $"https://rentals.example/api/get_settings.php?token={encodedToken}";
+                string finalUrl = $"{HostApp.Url("https://rentals.example/api/get_settings.php")}?token={encodedToken}";
 
                 // 2. Send GET request using built-in query string
                 HttpResponseMessage response = await client.GetAsync(finalUrl);

@@ -30,7 +30,7 @@ public class TaskData
         try
         {
             using var client = new HttpClient();
-            var url = "https://api.example/api/tasks_fields.php";
+            var url = HostApp.Url("https://api.example/api/tasks_fields.php");
             var json = await client.GetStringAsync(url);
 
             var root = JsonDocument.Parse(json).RootElement;
@@ -148,7 +148,7 @@ public class TaskData
                 }
                 else
                 {
-                    var textEntry = new RadEntry
+                    var numberEntry = new RadEntry
                     {
                         Placeholder = field.Label,
                         VerticalOptions = LayoutOptions.Center,
@@ -156,11 +156,11 @@ public class TaskData
                         Text = field.Value,
                         Keyboard = Keyboard.Numeric
                     };
-                    textEntry.TextChanged += (s, e) =>
+                    numberEntry.TextChanged += (s, e) =>
                     {
                         TasksPage.OnTaskEditing();
                     };
-                    inputControl = textEntry;
+                    inputControl = numberEntry;
                 }
                 break;
 
@@ -325,7 +325,7 @@ public class TaskData
             // Secure token encoding
             var token = Uri.EscapeDataString(AppShell.jwt_token);
 
-            var baseUrl = "https://api.example/api/";
+            var baseUrl = HostApp.Url("https://api.example/api/");
 
             // A null search is sent as an empty search parameter.
             var url = $"{baseUrl}get_tasks.php?token={token}&search={Uri.EscapeDataString(searchTask ?? "")}";
@@ -348,7 +348,7 @@ public class TaskData
             }
             catch (System.Text.Json.JsonException jsonEx)
             {
-                return "Failed to parse clients data: " + jsonEx.Message;
+                return "Failed to parse tasks data: " + jsonEx.Message;
             }
 
             if (result == null)
@@ -400,7 +400,7 @@ public class TaskData
         }
         catch (Exception ex)
         {
-            return "Unexpected error LoadFieldsFromServer() : " + ex.Message;
+            return "Unexpected error LoadTasksFromApi() : " + ex.Message;
         }
     }
 

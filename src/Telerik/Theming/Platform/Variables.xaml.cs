@@ -3,7 +3,6 @@ using Microsoft.Maui.Controls;
 
 namespace Telerik.Theming.Platform
 {
-    [XamlFilePath("TelerikTheming\\Colors\\Platform\\Variables.xaml")]
     public partial class Variables : global::Microsoft.Maui.Controls.ResourceDictionary
     {
         /// <summary>

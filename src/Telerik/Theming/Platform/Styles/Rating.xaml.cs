@@ -1,6 +1,6 @@
 namespace Telerik.Theming.Platform.Styles
 {
-    using Telerik.Maui.Controls;
+    using global::Telerik.Maui.Controls;
     [Microsoft.Maui.Controls.Xaml.XamlCompilation(Microsoft.Maui.Controls.Xaml.XamlCompilationOptions.Compile)]
     public partial class Rating : Microsoft.Maui.Controls.ResourceDictionary
     {

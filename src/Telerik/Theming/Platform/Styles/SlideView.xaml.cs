@@ -4,7 +4,6 @@ using Microsoft.Maui.Controls.Xaml;
 namespace Telerik.Theming.Platform.Styles
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
-	[XamlFilePath("TelerikTheming\\Styles\\Platform\\SlideView.xaml")]
     public partial class SlideView : ResourceDictionary
 	{
        /// <summary>

@@ -20,7 +20,6 @@ using Telerik.Maui.Controls.Compatibility;
 
 namespace Telerik.Theming.Telerik.Styles
 {
-    [global::Microsoft.Maui.Controls.Xaml.XamlFilePathAttribute("TelerikTheming\\Styles\\Telerik\\Rating.xaml")]
     [global::Microsoft.Maui.Controls.Xaml.XamlCompilationAttribute(global::Microsoft.Maui.Controls.Xaml.XamlCompilationOptions.Compile)]
     public partial class Rating : global::Microsoft.Maui.Controls.ResourceDictionary
     {

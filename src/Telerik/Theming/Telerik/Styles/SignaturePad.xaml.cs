@@ -3,7 +3,6 @@ using Microsoft.Maui.Controls.Xaml;
 namespace Telerik.Theming.Telerik.Styles
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
-    [XamlFilePath("TelerikTheming\\Styles\\Telerik\\SignaturePad.xaml")]
     public partial class SignaturePad : global::Microsoft.Maui.Controls.ResourceDictionary
     {
         /// <summary>

@@ -1,0 +1,11 @@
+// The constructor of ClientsPage.3, a repeat of the main line (ClientsPage.xaml.cs). Kept out of the build.
+namespace MIRIVEL
+{
+    public partial class ClientsPage : ContentPage
+    {
+        public ClientsPage()
+        {
+            InitializeComponent();
+        }
+    }
+}

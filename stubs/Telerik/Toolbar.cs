@@ -1,0 +1,333 @@
+// Stand-in for Telerik UI for .NET MAUI, written from the app's calls (not from the vendor's code).
+// RadToolbar, the toolbars of the PDF viewer and the rich text editor, and the views of toolbar
+// items that the theme styles (Toolbar.xaml, PdfViewer.xaml).
+
+using System.Collections.ObjectModel;
+using System.Collections.Specialized;
+
+namespace Telerik.Maui.Controls
+{
+    /// <summary>An item of a RadToolbar.</summary>
+    public abstract class RadToolbarItem : Element
+    {
+    }
+
+    /// <summary>A bar of items. Items is its content: items written inside it in XAML go there.</summary>
+    [ContentProperty(nameof(Items))]
+    public class RadToolbar : View
+    {
+        public static readonly BindableProperty BorderBrushProperty =
+            BindableProperty.Create(nameof(BorderBrush), typeof(Brush), typeof(RadToolbar), null);
+
+        public static readonly BindableProperty ContentPaddingProperty =
+            BindableProperty.Create(nameof(ContentPadding), typeof(Thickness), typeof(RadToolbar), new Thickness(0));
+
+        public static readonly BindableProperty OverflowMenuButtonStyleProperty =
+            BindableProperty.Create(nameof(OverflowMenuButtonStyle), typeof(Style), typeof(RadToolbar), null);
+
+        public static readonly BindableProperty BackNavigationButtonStyleProperty =
+            BindableProperty.Create(nameof(BackNavigationButtonStyle), typeof(Style), typeof(RadToolbar), null);
+
+        public static readonly BindableProperty ScrollForwardButtonStyleProperty =
+            BindableProperty.Create(nameof(ScrollForwardButtonStyle), typeof(Style), typeof(RadToolbar), null);
+
+        public static readonly BindableProperty ScrollBackwardButtonStyleProperty =
+            BindableProperty.Create(nameof(ScrollBackwardButtonStyle), typeof(Style), typeof(RadToolbar), null);
+
+        readonly ObservableCollection<RadToolbarItem> _items = new();
+
+        public RadToolbar()
+        {
+            _items.CollectionChanged += OnItemsChanged;
+        }
+
+        public IList<RadToolbarItem> Items => _items;
+
+        public Brush BorderBrush
+        {
+            get => (Brush)GetValue(BorderBrushProperty);
+            set => SetValue(BorderBrushProperty, value);
+        }
+
+        public Thickness ContentPadding
+        {
+            get => (Thickness)GetValue(ContentPaddingProperty);
+            set => SetValue(ContentPaddingProperty, value);
+        }
+
+        public Style OverflowMenuButtonStyle
+        {
+            get => (Style)GetValue(OverflowMenuButtonStyleProperty);
+            set => SetValue(OverflowMenuButtonStyleProperty, value);
+        }
+
+        public Style BackNavigationButtonStyle
+        {
+            get => (Style)GetValue(BackNavigationButtonStyleProperty);
+            set => SetValue(BackNavigationButtonStyleProperty, value);
+        }
+
+        public Style ScrollForwardButtonStyle
+        {
+            get => (Style)GetValue(ScrollForwardButtonStyleProperty);
+            set => SetValue(ScrollForwardButtonStyleProperty, value);
+        }
+
+        public Style ScrollBackwardButtonStyle
+        {
+            get => (Style)GetValue(ScrollBackwardButtonStyleProperty);
+            set => SetValue(ScrollBackwardButtonStyleProperty, value);
+        }
+
+        void OnItemsChanged(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (e.OldItems != null)
+            {
+                foreach (RadToolbarItem item in e.OldItems)
+                    RemoveLogicalChild(item);
+            }
+            if (e.NewItems != null)
+            {
+                foreach (RadToolbarItem item in e.NewItems)
+                    AddLogicalChild(item);
+            }
+        }
+    }
+
+    /// <summary>Fits the page width to the viewer (a display action; the stand-in has no display).</summary>
+    public class PdfViewerFitToWidthToolbarItem : RadToolbarItem
+    {
+    }
+
+    /// <summary>Zooms the viewer in (a display action; the stand-in has no display).</summary>
+    public class PdfViewerZoomInToolbarItem : RadToolbarItem
+    {
+    }
+
+    /// <summary>Zooms the viewer out (a display action; the stand-in has no display).</summary>
+    public class PdfViewerZoomOutToolbarItem : RadToolbarItem
+    {
+    }
+
+    /// <summary>Scrolls to the previous page (a display action; the stand-in has no display).</summary>
+    public class PdfViewerNavigateToPreviousPageToolbarItem : RadToolbarItem
+    {
+    }
+
+    /// <summary>Scrolls to the next page (a display action; the stand-in has no display).</summary>
+    public class PdfViewerNavigateToNextPageToolbarItem : RadToolbarItem
+    {
+    }
+
+    /// <summary>The formatting toolbar of a RadRichTextEditor.</summary>
+    public class RadRichTextEditorToolbar : RadToolbar
+    {
+        public static readonly BindableProperty RichTextEditorProperty =
+            BindableProperty.Create(nameof(RichTextEditor), typeof(RadRichTextEditor), typeof(RadRichTextEditorToolbar), null);
+
+        public RadRichTextEditor RichTextEditor
+        {
+            get => (RadRichTextEditor)GetValue(RichTextEditorProperty);
+            set => SetValue(RichTextEditorProperty, value);
+        }
+    }
+
+    /// <summary>Shows a label item of a toolbar: its image and text.</summary>
+    public class LabelToolbarItemView : RadBorderContentView
+    {
+        public static readonly BindableProperty TextColorProperty =
+            BindableProperty.Create(nameof(TextColor), typeof(Color), typeof(LabelToolbarItemView), null);
+
+        public static readonly BindableProperty ImageSpacingProperty =
+            BindableProperty.Create(nameof(ImageSpacing), typeof(double), typeof(LabelToolbarItemView), 0d);
+
+        public Color TextColor
+        {
+            get => (Color)GetValue(TextColorProperty);
+            set => SetValue(TextColorProperty, value);
+        }
+
+        public double ImageSpacing
+        {
+            get => (double)GetValue(ImageSpacingProperty);
+            set => SetValue(ImageSpacingProperty, value);
+        }
+    }
+
+    /// <summary>Shows a button item of a toolbar: its image and text inside a border.</summary>
+    public class ButtonToolbarItemView : RadBorderContentView
+    {
+        public static readonly BindableProperty TextColorProperty =
+            BindableProperty.Create(nameof(TextColor), typeof(Color), typeof(ButtonToolbarItemView), null);
+
+        public static readonly BindableProperty ImageSpacingProperty =
+            BindableProperty.Create(nameof(ImageSpacing), typeof(double), typeof(ButtonToolbarItemView), 0d);
+
+        public Color TextColor
+        {
+            get => (Color)GetValue(TextColorProperty);
+            set => SetValue(TextColorProperty, value);
+        }
+
+        public double ImageSpacing
+        {
+            get => (double)GetValue(ImageSpacingProperty);
+            set => SetValue(ImageSpacingProperty, value);
+        }
+    }
+
+    /// <summary>Shows a button item that opens a nested set of items.</summary>
+    public class NavigationButtonToolbarItemView : ButtonToolbarItemView
+    {
+    }
+
+    /// <summary>Shows the button that goes back from a nested set of items.</summary>
+    public class BackNavigationButtonToolbarItemView : ButtonToolbarItemView
+    {
+    }
+
+    /// <summary>Shows a button item that opens an options panel.</summary>
+    public class OptionsButtonToolbarItemView : ButtonToolbarItemView
+    {
+    }
+
+    /// <summary>Shows the button that scrolls the items forward.</summary>
+    public class ScrollForwardButtonToolbarItemView : ButtonToolbarItemView
+    {
+    }
+
+    /// <summary>Shows the button that scrolls the items backward.</summary>
+    public class ScrollBackwardButtonToolbarItemView : ButtonToolbarItemView
+    {
+    }
+
+    /// <summary>Shows a button item that can be selected.</summary>
+    public class SelectableButtonToolbarItemView : ButtonToolbarItemView
+    {
+    }
+
+    /// <summary>Shows a selectable button item of which one in its group is selected.</summary>
+    public class RadioButtonToolbarItemView : SelectableButtonToolbarItemView
+    {
+    }
+
+    /// <summary>Shows a button item that toggles on and off.</summary>
+    public class ToggleButtonToolbarItemView : SelectableButtonToolbarItemView
+    {
+    }
+
+    /// <summary>Shows a button item that opens a drop-down.</summary>
+    public class DropDownButtonToolbarItemView : ButtonToolbarItemView
+    {
+    }
+
+    /// <summary>Shows a button item that opens a list to pick from.</summary>
+    public class ListPickerButtonToolbarItemView : DropDownButtonToolbarItemView
+    {
+    }
+
+    /// <summary>Shows a button item with a separate part that opens a drop-down.</summary>
+    public class SplitButtonToolbarItemView : DropDownButtonToolbarItemView
+    {
+    }
+
+    /// <summary>Shows the button that opens the items that do not fit; DropDownContentStyle styles that menu.</summary>
+    public class OverflowMenuButtonToolbarItemView : DropDownButtonToolbarItemView
+    {
+        public static readonly BindableProperty DropDownContentStyleProperty =
+            BindableProperty.Create(nameof(DropDownContentStyle), typeof(Style), typeof(OverflowMenuButtonToolbarItemView), null);
+
+        public Style DropDownContentStyle
+        {
+            get => (Style)GetValue(DropDownContentStyleProperty);
+            set => SetValue(DropDownContentStyleProperty, value);
+        }
+    }
+
+    /// <summary>The arrow part of a drop-down button item.</summary>
+    public class DropDownButtonToolbarItemViewIndicator : ButtonToolbarItemView
+    {
+    }
+
+    /// <summary>The arrow part of a split button item.</summary>
+    public class SplitButtonToolbarItemViewIndicator : ButtonToolbarItemView
+    {
+    }
+
+    /// <summary>The drop-down opened by a drop-down button item.</summary>
+    public class DropDownButtonToolbarItemViewContent : RadBorderContentView
+    {
+    }
+
+    /// <summary>The list opened by a list-picker button item.</summary>
+    public class ListPickerButtonToolbarItemViewContent : DropDownButtonToolbarItemViewContent
+    {
+    }
+
+    /// <summary>The menu opened by a drop-down menu button item.</summary>
+    public class DropDownMenuButtonToolbarItemViewContent : DropDownButtonToolbarItemViewContent
+    {
+    }
+
+    /// <summary>Shows a separator line between toolbar items.</summary>
+    public class SeparatorToolbarItemView : RadBorderContentView
+    {
+    }
+
+    /// <summary>Shows a group of toolbar items inside a border.</summary>
+    public class GroupToolbarItemView : RadBorderContentView
+    {
+    }
+
+    /// <summary>The panel opened by an options button item.</summary>
+    public class RadToolbarOptionsPanel : RadBorderContentView
+    {
+    }
+
+    /// <summary>One entry of a toolbar list or menu.</summary>
+    public class ToolbarListItemView : ContentView
+    {
+        public static readonly BindableProperty TextColorProperty =
+            BindableProperty.Create(nameof(TextColor), typeof(Color), typeof(ToolbarListItemView), null);
+
+        public Color TextColor
+        {
+            get => (Color)GetValue(TextColorProperty);
+            set => SetValue(TextColorProperty, value);
+        }
+    }
+
+    /// <summary>Shows an entry item of a toolbar; EntryStyle styles its RadEntry.</summary>
+    public class EntryToolbarItemView : RadBorderContentView
+    {
+        public static readonly BindableProperty EntryStyleProperty =
+            BindableProperty.Create(nameof(EntryStyle), typeof(Style), typeof(EntryToolbarItemView), null);
+
+        public Style EntryStyle
+        {
+            get => (Style)GetValue(EntryStyleProperty);
+            set => SetValue(EntryStyleProperty, value);
+        }
+    }
+
+    /// <summary>Shows a slider item of a toolbar.</summary>
+    public class SliderToolbarItemView : ContentView
+    {
+    }
+}
+
+namespace Telerik.Maui.Controls.PdfViewer
+{
+    /// <summary>The toolbar of a RadPdfViewer; its items act on PdfViewer.</summary>
+    public class RadPdfViewerToolbar : RadToolbar
+    {
+        public static readonly BindableProperty PdfViewerProperty =
+            BindableProperty.Create(nameof(PdfViewer), typeof(RadPdfViewer), typeof(RadPdfViewerToolbar), null);
+
+        public RadPdfViewer PdfViewer
+        {
+            get => (RadPdfViewer)GetValue(PdfViewerProperty);
+            set => SetValue(PdfViewerProperty, value);
+        }
+    }
+}
