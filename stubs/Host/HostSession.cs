@@ -384,10 +384,12 @@ public sealed class HostSession : IPlatformApplication, IDisposable
     }
 
     /// <summary>
-    /// Lets the app's pending work finish: returns once the app has been quiet (no work on the UI
-    /// thread, no running async event handler, no HTTP request, no timer about to fire) for
-    /// <see cref="QuietTime"/>, or once only waiting or polling is left and the screen has stayed
-    /// the same for <see cref="SteadyTime"/>; at most <see cref="SettleTimeout"/>.
+    /// Lets the app's pending work finish. It returns once the app has been quiet for
+    /// <see cref="QuietTime"/>: no work on the UI thread, no running async event handler, no HTTP
+    /// request, no timer about to fire. While an async handler still runs it keeps waiting (a
+    /// Task.Delay in progress), unless the app only waits for the user: a dialog is open, or the
+    /// app polls (work every few tenths of a second) and the screen has stayed the same for
+    /// <see cref="SteadyTime"/>. At most <see cref="SettleTimeout"/>.
     /// </summary>
     public void Settle(bool afterAction = true)
     {
@@ -402,13 +404,19 @@ public sealed class HostSession : IPlatformApplication, IDisposable
         {
             long elapsed = clock.ElapsedMilliseconds;
             bool http = HttpActivity.InFlight > 0;
-            long calm = Math.Min(Loop.QuietMs, HttpActivity.QuietMs);
-            if (afterAction)
-                calm = Math.Min(calm, elapsed);
+            long loopQuiet = afterAction ? Math.Min(Loop.QuietMs, elapsed) : Loop.QuietMs;
+            long calm = Math.Min(loopQuiet, HttpActivity.QuietMs);
             bool loopIdle = !Loop.HasQueuedWork && !Loop.IsRunningWork;
-            if (!http && loopIdle && Loop.RunningAsyncVoids <= 0 && !Loop.HasOneShotTimerWithin(TimeSpan.FromSeconds(1)) && calm >= quiet)
-                return;
-            if (!http && HttpActivity.QuietMs >= quiet && elapsed >= quiet && elapsed >= nextShot)
+            if (!http && loopIdle && calm >= quiet && !Loop.HasOneShotTimerWithin(TimeSpan.FromSeconds(1)))
+            {
+                if (Loop.RunningAsyncVoids <= 0)
+                    return;
+                // A handler awaits the user's answer to a dialog.
+                if (Loop.Look(() => _dialogs.Count) > 0)
+                    return;
+            }
+            // A handler polls (a popup waiting to be closed): return once the screen stays the same.
+            if (!http && HttpActivity.QuietMs >= quiet && elapsed >= quiet && loopQuiet < quiet && elapsed >= nextShot)
             {
                 nextShot = elapsed + 100;
                 string now;
