@@ -136,8 +136,9 @@ public partial class MenuPage : ContentPage
         AddCreditPopup.IsOpen = false;
 
         // Whole dollars are 50 credits each, rounded down: 275 credits show as $5. Amount.Text
-        // that is not numeric throws here.
-        double credit_to_amount = Math.Floor(Convert.ToDouble(Amount.Text) / 50);
+        // that is not numeric counts as 0 credits here.
+        double.TryParse(Amount.Text, out double credits);
+        double credit_to_amount = Math.Floor(credits / 50);
 
         await YesNoPopup.ShowAsync($"You entered {Amount.Text} credits, which is equivalent to ${credit_to_amount} USD. Tap Continue to pay with credit card thru Paymongo.\n\n", "Continue", "Cancel",
             async () =>
@@ -149,9 +150,9 @@ public partial class MenuPage : ContentPage
 
     private async Task open_paymongo(int credit_card_only=0)
     {
-        // Amounts below topUpCredits are reset to the minimum and refocused, and no payment page
-        // opens.
-        if (Convert.ToInt64(Amount.Text) < topUpCredits)
+        // Amounts below topUpCredits, or not a whole number, are reset to the minimum and
+        // refocused, and no payment page opens.
+        if (!long.TryParse(Amount.Text, out long amount) || amount < topUpCredits)
         {
             Amount.Text = $"{topUpCredits}";
             Amount.Focus();

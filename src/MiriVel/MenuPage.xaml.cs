@@ -74,6 +74,7 @@ public partial class MenuPage : ContentPage
         // cannot block swipes.
         isLoadingGetTodaysInsightAsync = false;
         RightArrowIncomeToday.IsVisible = false;
+        LeftArrowIncomeToday.IsVisible = true;
         currentDayOffset = 0;
 
         LoadUI();
@@ -538,7 +539,7 @@ public partial class MenuPage : ContentPage
 
     private void OnInsightsSwipeLeft(object? sender, EventArgs e)
     {
-        if (isLoadingGetTodaysInsightAsync)
+        if (isLoadingGetTodaysInsightAsync || currentMonthOffset >= 0)
             return;
 
         // Swiping left moves one month forward. Offsets run at or below 0 for past months, so

@@ -196,6 +196,29 @@ public static class Hands
         return $"nothing happens when {Name(target)} is swiped {direction}";
     }
 
+    /// <summary>The control a caption stands for: the first input after the label (before the next caption).</summary>
+    public static Target InputAfter(Scene scene, Target target)
+    {
+        if (target?.Node?.Element is not Label)
+            return target;
+        var nodes = (target.Node.Popup == null ? scene.Nodes : scene.Popups.First(p => ReferenceEquals(p.Popup, target.Node.Popup)).Nodes)
+            .Where(n => n.Visible).ToList();
+        int i = nodes.IndexOf(target.Node);
+        for (int j = i + 1; j >= 1 && j < nodes.Count && j <= i + 8; j++)
+        {
+            var e = nodes[j].Element;
+            if (e is Label l && !string.IsNullOrWhiteSpace(Screen.LabelText(l)))
+                break;
+            if (IsInput(e))
+                return new Target { Node = nodes[j] };
+        }
+        return target;
+    }
+
+    static bool IsInput(object e) => e is InputView or CheckBox or Switch or Picker or DatePicker or TimePicker or Slider or Stepper
+        || Ui.IsType(e, "RadCheckBox") || Ui.IsType(e, "RadComboBox") || Ui.IsType(e, "RadAutoComplete") || Ui.IsType(e, "RadDateTimePicker")
+        || Ui.IsType(e, "RadRichTextEditor");
+
     public static string Set(Target target, string text)
     {
         if (target.Dialog != null)

@@ -52,7 +52,10 @@ public sealed class HostSession : IPlatformApplication, IDisposable
     /// <summary>How long the app must have been quiet for its work to count as done.</summary>
     public TimeSpan QuietTime { get; set; } = TimeSpan.FromMilliseconds(300);
 
-    /// <summary>How long the screen must stay the same while the app only polls or waits.</summary>
+    /// <summary>How long a running handler may pause (a Task.Delay) before the host stops waiting for it.</summary>
+    public TimeSpan PauseTime { get; set; } = TimeSpan.FromMilliseconds(1200);
+
+    /// <summary>How long the screen must stay the same while the app only polls.</summary>
     public TimeSpan SteadyTime { get; set; } = TimeSpan.FromMilliseconds(1500);
 
     public UiLoop Loop { get; private set; }
@@ -218,6 +221,9 @@ public sealed class HostSession : IPlatformApplication, IDisposable
     /// <summary>The element a command would act on: by x:Name (also Owner.Name), else by the text it shows; null if none is visible.</summary>
     public object Find(string name) => Loop.Look(() => Hands.Find(Capture(), name, out _)?.Element);
 
+    /// <summary>The element a command would act on, as T (null if none or of another type).</summary>
+    public T Find<T>(string name) where T : class => Find(name) as T;
+
     /// <summary>Runs code on the UI thread (where the app's elements may be read and changed).</summary>
     public T OnUi<T>(Func<T> func) => Loop.Invoke(func);
 
@@ -245,11 +251,26 @@ public sealed class HostSession : IPlatformApplication, IDisposable
                 Act(() => GoTo(rest));
                 break;
             case "set":
+                Act(() =>
                 {
-                    var (name, text) = SplitName(rest);
-                    Act(() => With(name, t => Hands.Set(t, text)));
-                    break;
-                }
+                    var scene = Capture();
+                    Target target = null;
+                    string text = null, problem = null;
+                    // NAME is quoted, or the longest run of first words that names something on the screen; the rest is the text.
+                    foreach (var (name, value) in NameSplits(rest))
+                    {
+                        target = Hands.Find(scene, name, out var p);
+                        if (p != null && (problem == null || !name.Contains(' ')))
+                            problem = p;
+                        if (target != null)
+                        {
+                            text = value;
+                            break;
+                        }
+                    }
+                    return target == null ? problem : Hands.Set(Hands.InputAfter(scene, target), text);
+                });
+                break;
             case "tap":
             case "click":
                 Act(() => With(Unquote(rest), t => Hands.Tap(this, t)));
@@ -374,7 +395,15 @@ public sealed class HostSession : IPlatformApplication, IDisposable
         if (shell == null)
             return "the window shows no Shell";
         var location = route.StartsWith('/') || route.StartsWith("..", StringComparison.Ordinal) ? route : "///" + route;
-        var task = shell.GoToAsync(location);
+        Task task;
+        try
+        {
+            task = shell.GoToAsync(location);
+        }
+        catch (Exception e) when (e is ArgumentException or InvalidOperationException or NotImplementedException)
+        {
+            return $"going to {location} failed: {e.Message}";
+        }
         task.ContinueWith(t =>
         {
             if (t.Exception != null)
@@ -386,10 +415,10 @@ public sealed class HostSession : IPlatformApplication, IDisposable
     /// <summary>
     /// Lets the app's pending work finish. It returns once the app has been quiet for
     /// <see cref="QuietTime"/>: no work on the UI thread, no running async event handler, no HTTP
-    /// request, no timer about to fire. While an async handler still runs it keeps waiting (a
-    /// Task.Delay in progress), unless the app only waits for the user: a dialog is open, or the
-    /// app polls (work every few tenths of a second) and the screen has stayed the same for
-    /// <see cref="SteadyTime"/>. At most <see cref="SettleTimeout"/>.
+    /// request, no timer about to fire. While an async handler still runs (a Task.Delay in
+    /// progress) it waits up to <see cref="PauseTime"/> of quiet, unless the app waits for the
+    /// user: a dialog is open, or the app polls (work every few tenths of a second) and the screen
+    /// has stayed the same for <see cref="SteadyTime"/>. At most <see cref="SettleTimeout"/>.
     /// </summary>
     public void Settle(bool afterAction = true)
     {
@@ -411,8 +440,9 @@ public sealed class HostSession : IPlatformApplication, IDisposable
             {
                 if (Loop.RunningAsyncVoids <= 0)
                     return;
-                // A handler awaits the user's answer to a dialog.
-                if (Loop.Look(() => _dialogs.Count) > 0)
+                // A handler awaits the user's answer to a dialog, or waits a long while (a delay
+                // that keeps a message up): the screen is what the user sees meanwhile.
+                if (calm >= (long)PauseTime.TotalMilliseconds || Loop.Look(() => _dialogs.Count) > 0)
                     return;
             }
             // A handler polls (a popup waiting to be closed): return once the screen stays the same.
@@ -518,6 +548,24 @@ public sealed class HostSession : IPlatformApplication, IDisposable
         }
         var space = rest.IndexOfAny(new[] { ' ', '\t' });
         return space < 0 ? (rest, "") : (rest[..space], UnquoteText(rest[(space + 1)..]));
+    }
+
+    /// <summary>The ways to read NAME TEXT: a quoted name, else the first words (most first) and the rest.</summary>
+    static IEnumerable<(string Name, string Text)> NameSplits(string rest)
+    {
+        rest = rest.Trim();
+        if (rest.Length > 0 && (rest[0] == '"' || rest[0] == '\''))
+        {
+            yield return SplitName(rest);
+            yield break;
+        }
+        var cuts = new List<int>();
+        for (int i = 0; i < rest.Length; i++)
+            if ((rest[i] == ' ' || rest[i] == '\t') && i > 0 && rest[i - 1] != ' ' && rest[i - 1] != '\t')
+                cuts.Add(i);
+        for (int k = cuts.Count - 1; k >= 0; k--)
+            yield return (rest[..cuts[k]].TrimEnd(), UnquoteText(rest[(cuts[k] + 1)..].TrimStart()));
+        yield return (rest, "");
     }
 
     static string UnquoteText(string s) => s.Length >= 2 && s[0] == '"' && s[^1] == '"' ? s[1..^1] : s;

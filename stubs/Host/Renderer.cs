@@ -164,7 +164,7 @@ sealed class Renderer
         var window = _session.Window;
         if (window == null)
             return;
-        var (page, content) = Resolve(window);
+        var page = Resolve(window);
         if (page == _shown)
             return;
         var old = _shown;
@@ -191,17 +191,15 @@ sealed class Renderer
         return route == null ? $"{page.GetType().Name}{title}" : $"{page.GetType().Name}{title} at {route}";
     }
 
-    (Page, object) Resolve(Window window)
+    Page Resolve(Window window)
     {
         var modal = window.Navigation?.ModalStack;
-        if (modal != null && modal.Count > 0)
-            return (Top(modal[modal.Count - 1], out var c1), c1);
-        return (Top(window.Page, out var c2), c2);
+        return modal != null && modal.Count > 0 ? Top(modal[modal.Count - 1]) : Top(window.Page);
     }
 
-    Page Top(Page page, out object content)
+    /// <summary>The page a person sees inside this one (the Shell's current content, a navigation page's top ...).</summary>
+    Page Top(Page page)
     {
-        content = page;
         switch (page)
         {
             case null:
@@ -209,7 +207,6 @@ sealed class Renderer
             case Shell shell:
                 {
                     var shellContent = shell.CurrentItem?.CurrentItem?.CurrentItem;
-                    content = shellContent;
                     if (shellContent == null)
                         return null;
                     var controller = (IShellContentController)shellContent;
@@ -233,11 +230,11 @@ sealed class Renderer
                     return current ?? controller.Page;
                 }
             case NavigationPage nav:
-                return nav.CurrentPage == null ? nav : Top(nav.CurrentPage, out content);
+                return nav.CurrentPage == null ? nav : Top(nav.CurrentPage);
             case FlyoutPage flyout:
-                return flyout.Detail == null ? flyout : Top(flyout.Detail, out content);
+                return flyout.Detail == null ? flyout : Top(flyout.Detail);
             case TabbedPage tabs:
-                return tabs.CurrentPage == null ? tabs : Top(tabs.CurrentPage, out content);
+                return tabs.CurrentPage == null ? tabs : Top(tabs.CurrentPage);
             default:
                 return page;
         }

@@ -28,6 +28,9 @@ public sealed class SceneNode
 
     /// <summary>The data grid it sits in (its rows, cells and row details), or null.</summary>
     public object Grid { get; internal set; }
+
+    /// <summary>The view of a list item it sits in (a CollectionView's item), or null.</summary>
+    public object ListItem { get; internal set; }
 }
 
 /// <summary>A popup attached to the page (Telerik RadPopup), with what is in it.</summary>
@@ -100,7 +103,9 @@ public sealed class Scene
         if (element == null || !_seen.Add(element))
             return;
         bool visible = parentVisible && (element is not VisualElement ve || ve.IsVisible);
-        var node = new SceneNode { Element = element, Parent = parent, Visible = visible, Popup = popup?.Popup, Grid = parent?.Grid };
+        var node = new SceneNode { Element = element, Parent = parent, Visible = visible, Popup = popup?.Popup, Grid = parent?.Grid, ListItem = parent?.ListItem };
+        if (node.ListItem == null && parent?.Element is ItemsView)
+            node.ListItem = element;
         if (node.Grid == null && parent != null && Ui.IsType(parent.Element, "RadDataGrid"))
             node.Grid = parent.Element;
         _nodes[element] = node;
@@ -210,6 +215,10 @@ public sealed class Scene
                     if (e.Key != null && !_names.ContainsKey(e.Key))
                         _names[e.Key] = ((string)e.Value, ReferenceEquals(e.Key, owner) ? null : owner);
         }
+        // Controls made in code without a field (the app's dynamic forms) are known by their AutomationId.
+        foreach (var e in all)
+            if (e is Element el && !string.IsNullOrEmpty(el.AutomationId) && !_names.ContainsKey(el))
+                _names[el] = (el.AutomationId, null);
         foreach (var node in AllNodes.Concat(Popups.Select(p => p.Node)))
         {
             node.Name = NameOf(node.Element);

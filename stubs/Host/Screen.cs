@@ -25,13 +25,13 @@ public static class Screen
         var toolbar = page.ToolbarItems?.Select(t => $"[{t.Text}]").ToList();
         if (toolbar is { Count: > 0 })
             sb.AppendLine("Toolbar: " + string.Join(" ", toolbar));
-        foreach (var node in scene.Nodes.Where(n => n.Visible && n.Grid == null))
+        foreach (var node in scene.Nodes.Where(n => n.Visible && n.Grid == null && n.ListItem == null))
             Line(sb, scene, node, "");
         foreach (var popup in scene.OpenPopups)
         {
             var name = popup.Node.QualifiedName ?? scene.NameOf(popup.Node.Parent?.Element ?? new object());
             sb.AppendLine($"-- popup{(name == null ? "" : " " + name)} (open) --");
-            foreach (var node in popup.Nodes.Where(n => n.Visible && n.Grid == null))
+            foreach (var node in popup.Nodes.Where(n => n.Visible && n.Grid == null && n.ListItem == null))
                 Line(sb, scene, node, "  ");
         }
         foreach (var d in scene.Dialogs)
@@ -105,9 +105,21 @@ public static class Screen
                 return $"{Label("WebView", node)}: {(wv.Source as UrlWebViewSource)?.Url ?? "(page)"}";
             case ItemsView iv:
                 {
-                    // Its items' views follow as lines of their own.
-                    int count = Ui.Items(iv.ItemsSource).Count;
-                    return $"{Label("List", node)}: {count} item{(count == 1 ? "" : "s")}";
+                    // One line per item, from the view the list made of it.
+                    var all = scene.Nodes.Concat(scene.Popups.SelectMany(p => p.Nodes)).ToList();
+                    var itemViews = all.Where(n => n.Parent == node && n.Visible).ToList();
+                    var selected = Ui.Get(iv, "SelectedItem");
+                    var sb = new StringBuilder($"{Label("List", node)}: {itemViews.Count} item{(itemViews.Count == 1 ? "" : "s")}");
+                    int i = 0;
+                    foreach (var itemView in itemViews)
+                    {
+                        var parts = all.Where(n => n.Visible && ReferenceEquals(n.ListItem, itemView.Element) && n.Grid == node.Grid)
+                            .Select(n => Compact(n)).Where(t => !string.IsNullOrWhiteSpace(t));
+                        var mark = selected != null && Equals((itemView.Element as BindableObject)?.BindingContext, selected) ? ">" : " ";
+                        sb.Append('\n').Append(indent).Append("  ").Append($"{i}{mark}".PadRight(3)).Append(string.Join(" | ", parts));
+                        i++;
+                    }
+                    return sb.ToString();
                 }
         }
         if (Ui.IsType(e, "RadDataGrid"))
@@ -220,13 +232,31 @@ public static class Screen
             sb.Append('\n').Append(indent).Append("  ").Append($"{i}{mark}".PadRight(3)).Append(string.Join(" | ", cells));
             foreach (var details in row.Details)
                 foreach (var n in scene.Nodes.Concat(scene.Popups.SelectMany(p => p.Nodes)))
-                    if (n.Visible && Under(n, details) && Describe(scene, n, indent + "     ") is string line)
+                    if (n.Visible && (n.ListItem == null || !Under(scene.NodeOf(n.ListItem), details)) && Under(n, details)
+                        && Describe(scene, n, indent + "     ") is string line)
                         sb.Append('\n').Append(indent).Append("     ").Append(line);
             i++;
         }
         if (rows.Count > MaxRows)
             sb.Append('\n').Append(indent).Append($"  ... {rows.Count - MaxRows} more rows");
         return sb.ToString();
+    }
+
+    /// <summary>An element of a list item, in a few words.</summary>
+    static string Compact(SceneNode n)
+    {
+        var e = n.Element;
+        var tap = Hands.TapTarget(n) != null && e is not Button ? " (tap)" : "";
+        return e switch
+        {
+            Label l => OneLine(LabelText(l)) + (tap != "" && n.Name != null ? $" [{n.Name}]" : "") + tap,
+            Button b => $"[{b.Text}]",
+            Entry en => (n.Name == null ? "" : n.Name + " ") + InputText(en.Text, en.IsPassword),
+            Editor ed => (n.Name == null ? "" : n.Name + " ") + InputText(ed.Text, false),
+            CheckBox c => (n.Name == null ? "" : n.Name + " ") + (c.IsChecked ? "[x]" : "[ ]"),
+            Image img when tap != "" || n.Name != null => $"{(n.Name == null ? "Image" : "Image " + n.Name)}: {Source(img.Source)}{tap}",
+            _ => null,
+        };
     }
 
     static bool Under(SceneNode node, object ancestor)

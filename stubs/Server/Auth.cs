@@ -250,8 +250,9 @@ internal static class Auth
 
         var reply = c.Store.Write(d =>
         {
-            var acc = d.Accounts.FirstOrDefault(a => a.Number == account);
-            var user = d.Users.FirstOrDefault(u => u.Account == account && string.Equals(u.Email, email, StringComparison.OrdinalIgnoreCase));
+            // The app clears the account number before a Google sign-in (TappedLoginGoogle): then the email finds the user.
+            var user = d.Users.FirstOrDefault(u => (string.IsNullOrEmpty(account) || u.Account == account) && string.Equals(u.Email, email, StringComparison.OrdinalIgnoreCase));
+            var acc = d.Accounts.FirstOrDefault(a => a.Number == user?.Account);
             if (acc == null || user == null)
                 return (401, (object)new { success = false, error = $"No user of account {account} uses {email}.", resend_confirmation = false });
             if (!acc.Confirmed)

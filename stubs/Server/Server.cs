@@ -271,14 +271,16 @@ internal static class Router
         }
         if (action == "p")
         {
-            var reply = c.Store.Read(d =>
+            var reply = c.Store.Write(d =>
             {
-                var k = d.Checkouts.Where(x => x.Account == c.Account).OrderByDescending(x => x.Id).FirstOrDefault();
+                int amt = Store.Int(c.Q("amt"));
+                var k = d.Checkouts.Where(x => x.Account == c.Account && x.Credits == amt).OrderByDescending(x => x.Id).FirstOrDefault();
                 int balance = d.Accounts.First(a => a.Number == c.Account).Credits;
+                // The host's Launcher only prints the checkout address (a=s), so no browser loaded it: record that checkout now.
                 if (k == null)
-                    return (object)new { status = "error", message = "No checkout found for this account.", new_credit_balance = (int?)null, transaction_id = (int?)null };
+                    d.Checkouts.Add(k = new Checkout { Id = d.NewId(), Account = c.Account, Credits = amt, Created = Store.Now() });
                 if (k.Status == "paid")
-                    return new { status = "success", message = $"{k.Credits} credits added (checkout #{k.Id}).", new_credit_balance = (int?)balance, transaction_id = (int?)k.Id };
+                    return (object)new { status = "success", message = $"{k.Credits} credits added (checkout #{k.Id}).", new_credit_balance = (int?)balance, transaction_id = (int?)k.Id };
                 return new { status = "pending", message = $"Checkout #{k.Id} for {k.Credits} credits is not paid yet.", new_credit_balance = (int?)null, transaction_id = (int?)k.Id };
             });
             return Task.FromResult(Json(reply));
