@@ -72,6 +72,10 @@ public static class Hands
         if (onPage == null && tool == null)
         {
             var hidden = Match(scene.AllNodes.Where(n => !n.Visible).ToList(), name);
+            // An element shown on another platform only (the Android-only Google buttons) is
+            // reached by its exact name, so its handler can run here.
+            if (hidden != null && hidden.Name == name && hidden.Element is Image)
+                return new Target { Node = hidden };
             problem = hidden != null ? $"{name} is not visible" : $"nothing named or showing \"{name}\" on the screen";
             return null;
         }
@@ -174,11 +178,95 @@ public static class Hands
             return $"nothing happens when {Name(target)} is tapped";
         if (!view.IsEnabled)
             return $"{Name(target)} is disabled";
+        SendTaps(view);
+        return null;
+    }
+
+    static void SendTaps(View view)
+    {
         var taps = view.GestureRecognizers.OfType<TapGestureRecognizer>().ToList();
         var single = taps.Where(t => t.NumberOfTapsRequired <= 1).ToList();
         foreach (var t in single.Count > 0 ? single : taps)
             SendTapped.Invoke(t, new object[] { view, null });
+    }
+
+    /// <summary>
+    /// A tap at a place inside a control: a grid's cell (ROW COLUMN: its button, else what in it
+    /// takes a tap, else the row), or a scheduler's empty slot (yyyy-MM-dd HH:mm, or a date alone
+    /// for the day's all-day slot) or appointment (by its subject) in the view shown.
+    /// </summary>
+    public static string TapIn(Target target, string place)
+    {
+        var e = target.Element;
+        if (e is VisualElement { IsEnabled: false })
+            return $"{Name(target)} is disabled";
+        if (Ui.IsType(e, "RadScheduler"))
+            return TapScheduler(target, place.Trim());
+        var rows = Screen.GridRows(e);
+        if (rows == null)
+            return $"{Name(target)} has no cells or slots to tap";
+        var parts = place.Trim().Split(' ', 2, StringSplitOptions.TrimEntries);
+        if (parts.Length < 2 || !int.TryParse(parts[0], out var row))
+            return "a grid cell is ROW COLUMN, e.g. 0 Date";
+        if (row < 0 || row >= rows.Count)
+            return $"{Name(target)} has {rows.Count} row{(rows.Count == 1 ? "" : "s")} (0 to {rows.Count - 1})";
+        var headers = ((Ui.Get(e, "Columns") as System.Collections.IEnumerable)?.Cast<object>() ?? Enumerable.Empty<object>())
+            .Select(c => Ui.Get(c, "HeaderText") as string ?? "").ToList();
+        int index = headers.FindIndex(h => Same(h, parts[1]));
+        if (index < 0 && !int.TryParse(parts[1], out index) || index < 0 || index >= rows[row].Cells.Count)
+            return $"no column \"{parts[1]}\" in {{{string.Join(" | ", headers)}}}";
+        var shown = Shown(rows[row].Cells[index]).ToList();
+        switch (shown.FirstOrDefault(x => x is Button or ImageButton))
+        {
+            case Button { IsEnabled: false } or ImageButton { IsEnabled: false }:
+                return "the cell's button is disabled";
+            case Button b:
+                b.SendClicked();
+                return null;
+            case ImageButton ib:
+                ib.SendClicked();
+                return null;
+        }
+        var view = shown.OfType<View>().FirstOrDefault(v => v.GestureRecognizers.OfType<TapGestureRecognizer>().Any());
+        for (Element p = rows[row].Cells[index]; view == null && p != null && p != e; p = p.Parent)
+            if (p is View v && v.GestureRecognizers.OfType<TapGestureRecognizer>().Any())
+                view = v;
+        if (view == null)
+            return "nothing happens when the cell is tapped";
+        SendTaps(view);
         return null;
+    }
+
+    static string TapScheduler(Target target, string place)
+    {
+        var e = target.Element;
+        var from = (DateTime)Ui.Get(e, "VisibleStart");
+        var to = (DateTime)Ui.Get(e, "VisibleEnd");
+        var shown = Ui.Items(Ui.Get(e, "VisibleAppointments"));
+        if (TryDate(place, out var when) && when != null)
+        {
+            if (when < from || when >= to)
+                return $"{place} is not in the view ({from:yyyy-MM-dd} to {to.AddDays(-1):yyyy-MM-dd}); set {Name(target)} to another date or view first";
+            e.GetType().GetMethod("OnSlotTapped").Invoke(e, new object[] { when.Value, !place.Contains(':') });
+            return null;
+        }
+        var hits = shown.Where(a => Same(Ui.Get(a, "Subject") as string, place)).ToList();
+        if (hits.Count == 0)
+            hits = shown.Where(a => (Ui.Get(a, "Subject") as string)?.Contains(place, StringComparison.OrdinalIgnoreCase) == true).ToList();
+        if (hits.Count != 1)
+            return hits.Count == 0 ? $"no appointment \"{place}\" in the view, nor a slot (yyyy-MM-dd HH:mm)" : $"more than one appointment \"{place}\" in the view";
+        e.GetType().GetMethod("OnAppointmentTapped").Invoke(e, new[] { hits[0] });
+        return null;
+    }
+
+    static IEnumerable<object> Shown(object e)
+    {
+        if (e is VisualElement { IsVisible: false })
+            yield break;
+        yield return e;
+        foreach (var c in Ui.Children(e))
+            foreach (var d in Shown(c))
+                yield return d;
     }
 
     public static string Swipe(Target target, string direction)
@@ -334,6 +422,19 @@ public static class Hands
             if (Ui.Get(e, "IsReadOnly") is true)
                 return $"{Name(target)} is read-only";
             Ui.Set(e, "Source", fromString.Invoke(null, new object[] { text }));
+            return null;
+        }
+        if (Ui.IsType(e, "RadScheduler"))
+        {
+            // The scheduler's header: a view to show, or a date to go to.
+            var views = Ui.Items(Ui.Get(e, "ViewDefinitions"));
+            var view = views.FirstOrDefault(v => Same(Ui.Get(v, "Title") as string, text));
+            if (view != null)
+                Ui.Set(e, "ActiveViewDefinition", view);
+            else if (TryDate(text, out var day) && day != null)
+                Ui.Set(e, "SelectedDate", day.Value.Date);
+            else
+                return $"a scheduler takes a view ({string.Join(" | ", views.Select(v => Ui.Get(v, "Title")))}) or a date (yyyy-MM-dd)";
             return null;
         }
         if (Ui.Has(e, "Text") && Ui.PropertyType(e, "Text") == typeof(string) && e is not Label && e is not Button)

@@ -273,7 +273,17 @@ public sealed class HostSession : IPlatformApplication, IDisposable
                 break;
             case "tap":
             case "click":
-                Act(() => With(Unquote(rest), t => Hands.Tap(this, t)));
+                Act(() =>
+                {
+                    var scene = Capture();
+                    var target = Hands.Find(scene, Unquote(rest), out var problem);
+                    if (target != null)
+                        return Hands.Tap(this, target);
+                    // tap NAME PLACE: a place inside a control (a grid's cell, a scheduler's slot or appointment).
+                    var (name, place) = SplitName(rest);
+                    var inside = place == "" ? null : Hands.Find(scene, name, out _);
+                    return inside != null ? Hands.TapIn(inside, place) : problem;
+                });
                 break;
             case "select":
                 {
@@ -352,8 +362,11 @@ public sealed class HostSession : IPlatformApplication, IDisposable
         "Commands:\n" +
         "  show                  print the screen\n" +
         "  go ROUTE              go to a Shell route (e.g. go menu)\n" +
-        "  set NAME TEXT         type into an entry, tick a check box (true/false), choose in a picker or combo box, set a date (yyyy-MM-dd)\n" +
+        "  set NAME TEXT         type into an entry, tick a check box (true/false), choose in a picker or combo box, set a date (yyyy-MM-dd),\n" +
+        "                        show a scheduler's view (Day, Week, Month) or date\n" +
         "  tap NAME              tap a button, a tappable image or label, a toolbar item, a dialog button\n" +
+        "  tap GRID ROW COLUMN   tap in a grid's cell (its button, else the row)\n" +
+        "  tap SCHEDULER WHEN    tap a scheduler's empty slot (yyyy-MM-dd HH:mm; a date alone: all day) or an appointment (its subject)\n" +
         "  select NAME ROW       select a grid row (rows count from 0)\n" +
         "  expand NAME ROW       show a grid row's details (collapse NAME ROW hides them)\n" +
         "  sign NAME             write a signature (one stroke) on a signature pad\n" +

@@ -100,9 +100,10 @@ public static class Screen
             case ProgressBar pb:
                 return $"{Label("Progress", node)}: {pb.Progress * 100:0}%";
             case Image img:
-                return tap != "" || node.Name != null ? $"{Label("Image", node)}: {Source(img.Source)}{tap}" : null;
+                // Unnamed images show only when tappable or loaded from an address (content, not an icon).
+                return tap != "" || node.Name != null || img.Source is UriImageSource ? $"{Label("Image", node)}: {Source(img.Source)}{tap}" : null;
             case WebView wv:
-                return $"{Label("WebView", node)}: {(wv.Source as UrlWebViewSource)?.Url ?? "(page)"}";
+                return $"{Label("WebView", node)}: {(wv.Source as UrlWebViewSource)?.Url ?? (wv.Source is HtmlWebViewSource h ? PageText(h.Html) : "(page)")}";
             case ItemsView iv:
                 {
                     // One line per item, from the view the list made of it.
@@ -154,10 +155,16 @@ public static class Screen
             return $"{Label("RichTextEditor", node)}: {OneLine(StripTags(Ui.Get(e, "Source")?.ToString() ?? Ui.Get(e, "Html")?.ToString() ?? ""))}";
         if (Ui.IsType(e, "RadScheduler"))
         {
-            var apps = Ui.Items(Ui.Get(e, "AppointmentsSource"));
-            var sb = new StringBuilder($"{Label("Scheduler", node)}: {apps.Count} appointment{(apps.Count == 1 ? "" : "s")}");
+            // What the active view shows: its days around the selected date and their appointments.
+            var apps = Ui.Items(Ui.Get(e, "VisibleAppointments") ?? Ui.Get(e, "AppointmentsSource"));
+            var views = Ui.Items(Ui.Get(e, "ViewDefinitions")).Select(v => Ui.Get(v, "Title") as string);
+            var range = Ui.Get(e, "VisibleStart") is DateTime from && Ui.Get(e, "VisibleEnd") is DateTime to
+                ? $"{Ui.Get(Ui.Get(e, "ActiveViewDefinition"), "Title")} view, {Fmt(from, "yyyy-MM-dd")} to {Fmt(to.AddDays(-1), "yyyy-MM-dd")} (views: {string.Join(" | ", views)}), " : "";
+            var sb = new StringBuilder($"{Label("Scheduler", node)}: {range}{apps.Count} appointment{(apps.Count == 1 ? "" : "s")}");
             foreach (var a in apps.Take(MaxRows))
-                sb.Append('\n').Append(indent).Append("  ").Append(OneLine($"{Fmt(Ui.ReadPath(a, "Start"), "yyyy-MM-dd HH:mm")} - {Fmt(Ui.ReadPath(a, "End"), "yyyy-MM-dd HH:mm")} {Fmt(Ui.ReadPath(a, "Subject"), null)}"));
+                sb.Append('\n').Append(indent).Append("  ").Append(OneLine(Ui.ReadPath(a, "IsAllDay") is true
+                    ? $"{Fmt(Ui.ReadPath(a, "Start"), "yyyy-MM-dd")} - {Fmt(Ui.ReadPath(a, "End"), "yyyy-MM-dd")} (all day) {Fmt(Ui.ReadPath(a, "Subject"), null)}"
+                    : $"{Fmt(Ui.ReadPath(a, "Start"), "yyyy-MM-dd HH:mm")} - {Fmt(Ui.ReadPath(a, "End"), "yyyy-MM-dd HH:mm")} {Fmt(Ui.ReadPath(a, "Subject"), null)}"));
             return sb.ToString();
         }
         // Other views with a tap gesture and no text of their own are shown by what is in them.
@@ -452,6 +459,10 @@ public static class Screen
     }
 
     public static string OneLine(string s) => (s ?? "").Replace("\r\n", "\n").Replace('\r', '\n').Trim().Replace("\n", " / ");
+
+    /// <summary>No browser engine runs here: an HTML page is shown as its text, without its head, scripts and styles.</summary>
+    static string PageText(string html) => OneLine(System.Net.WebUtility.HtmlDecode(StripTags(System.Text.RegularExpressions.Regex.Replace(html ?? "",
+        "<(head|script|style)[^>]*>.*?</\\1>", " ", System.Text.RegularExpressions.RegexOptions.Singleline | System.Text.RegularExpressions.RegexOptions.IgnoreCase))));
 
     static string StripTags(string html) => System.Text.RegularExpressions.Regex.Replace(System.Text.RegularExpressions.Regex.Replace(html ?? "", "<[^>]+>", " "), @"\s+", " ").Trim();
 }

@@ -271,7 +271,7 @@ internal static class Reports
                 double x = 40;
                 for (int i = 0; i < headers.Length; i++)
                 {
-                    var cell = Fit(i < cells.Length ? cells[i] ?? "" : "", widths[i], f, 8);
+                    var cell = Fit(i < cells.Length ? cells[i] ?? "" : "", cells.Length == 1 ? widths.Sum() : widths[i], f, 8);
                     if (cell.Length > 0) page.AddText(cell, 8, new PdfPoint(x, y), f);
                     x += widths[i];
                 }

@@ -50,6 +50,7 @@ public class DashboardTests(AppFixture fixture)
         Pay(75, first.AddHours(10));
 
         app.Run("tap RightArrow");
+        app.Run("swipe LabelTodayInsights left");
         Assert.Equal("Today's Insights", Text(app, "LabelTodayInsights"));
         app.Run("tap LeftArrow");
 
@@ -57,6 +58,10 @@ public class DashboardTests(AppFixture fixture)
         Assert.Equal("Income Day 01", Text(app, "LabelIncomeToday"));
         Assert.Equal(day + 75, Figure(app, "IncomeToday"));
         Assert.Equal(month + 75, Figure(app, "IncomeThisMonth"));
+
+        app.Run("tap LabelLogout");
+        app.Run("tap LoginButton");
+        Assert.NotNull(app.Find("LeftArrowIncomeToday"));
     }
 
     [Fact]
@@ -78,10 +83,7 @@ public class DashboardTests(AppFixture fixture)
     {
         string account = NewAccount(fixture, $"c{Guid.NewGuid():N}@example.com");
         using var app = fixture.StartApp();
-        app.Run($"set LoginAccount {account}");
-        app.Run("set LoginUsername owner001");
-        app.Run("set LoginPassword abcd1234");
-        app.Run("tap LoginButton");
+        LogIn(app, account, "owner001", "abcd1234");
         Assert.Equal("0.00", Text(app, "CreditBalance"));
 
         app.Run("tap LabelAddMoney");
@@ -92,6 +94,10 @@ public class DashboardTests(AppFixture fixture)
             app.Run("tap paywith_paymongo.png");
             Assert.Equal("500", Text(app, "Amount"));
         }
+        app.Run("set Amount abc");
+        app.Run("tap credit_card_button_paymongo.png");
+        app.Run("tap Cancel");
+        app.Run("tap LabelAddMoney");
         Assert.Empty(app.Crashes);
 
         app.Run("tap paywith_paymongo.png");

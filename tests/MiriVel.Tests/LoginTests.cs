@@ -1,5 +1,4 @@
 using System.Net.Http.Json;
-using System.Reflection;
 using System.Text.Json.Nodes;
 using MiriVel.Host;
 
@@ -28,7 +27,7 @@ public class LoginTests(AppFixture fixture)
 
     internal static string Text(HostSession app, string name) => app.OnUi(() => (app.Find(name) as Label)?.Text ?? (app.Find(name) as InputView)?.Text);
 
-    static void LogIn(HostSession app, string account, string username, string password)
+    internal static void LogIn(HostSession app, string account, string username, string password)
     {
         app.Run("set LoginAccount " + account);
         app.Run("set LoginUsername " + username);
@@ -36,12 +35,8 @@ public class LoginTests(AppFixture fixture)
         app.Run("tap LoginButton");
     }
 
-    /// <summary>The Google buttons show on Android only; here they are shown as there, then tapped.</summary>
-    static void TapGoogle(HostSession app, string name)
-    {
-        app.OnUi(() => ((View)typeof(MIRIVEL.MainPage).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(app.CurrentPage)).IsVisible = true);
-        app.Run("tap " + name);
-    }
+    /// <summary>The Google buttons show on Android only; the host taps them by name.</summary>
+    static void TapGoogle(HostSession app, string name) => app.Run("tap " + name);
 
     [Fact]
     public void LogInKeepsTheUsersDataAndGoesToTheDashboard()
