@@ -110,6 +110,8 @@ public partial class AssetsPage : ContentPage
             {
                 foreach (var field in AssetData._typeSpecificFields[kvp.Key])
                 {
+                    // Emptied first, so a field this asset lacks doesn't keep another asset's value.
+                    field.Value = "";
                     foreach (var meta in SelectedAsset.Meta)
                         if (field.Name == meta.Key)
                         {

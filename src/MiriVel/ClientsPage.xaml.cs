@@ -139,6 +139,8 @@ public partial class ClientsPage
         {
             // Type-specific fields come from Meta instead. The key must equal the field name
             // exactly, including case, unlike the base fields.
+            // Emptied first, so a field this client lacks doesn't keep another client's value.
+            field.Value = "";
             foreach (KeyValuePair<string, string> kvp in SelectedClient.Meta)
             {
                 if (field.Name == kvp.Key)

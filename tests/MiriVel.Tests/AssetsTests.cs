@@ -98,18 +98,19 @@ public class AssetsTests(AppFixture fixture)
     {
         string name = "Van " + Guid.NewGuid().ToString("N")[..8];
         using var app = OnAssets();
-        Do(app, "tap LabelAdd", "set UnitTypePicker Equipment", $"set name \"{name}\"", "set serial_number SN-9", "set status rented", "tap LabelSave", "tap Close", "tap LabelBack");
+        int id = Save("save_asset.php", "asset_id", ("name", name), ("type", "equipment"), ("status", "rented"), ("last_service", "2026-01-02"));
         Do(app, "tap LabelEdit");
         Assert.Contains("Please select an asset to edit.", app.Show());
 
-        Do(app, "tap Close");
+        Do(app, "tap Close", "select AssetsGridView 3", "tap LabelEdit", "tap LabelBack");
         SelectByName(app, name);
         Do(app, "tap LabelEdit");
         string form = app.Show();
-        Assert.Contains($"Label UnitTypeSelected: Asset # {Stored(name)["id"]} - EQUIPMENT", form);
+        Assert.Contains($"Label UnitTypeSelected: Asset # {id} - EQUIPMENT", form);
         Assert.Contains($"Entry name: \"{name}\"", form);
         Assert.Contains("ComboBox status: rented", form);
-        Assert.Contains("Entry serial_number: \"SN-9\"", form);
+        Assert.Contains("DatePicker last_service: 2026-01-02", form);
+        Assert.Contains("Entry serial_number: \"\"", form);
 
         Do(app, "set serial_number SN-10", "tap LabelSave");
         Assert.Contains("Asset updated successfully!", app.Show());

@@ -93,11 +93,12 @@ public class ClientsTests(AppFixture fixture)
         Do(app, "tap LabelEdit");
         Assert.Contains("Please select an client to edit.", app.Show());
 
-        Do(app, "tap Close");
+        Do(app, "tap Close", "select ClientsGridView 0", "tap LabelEdit", "tap LabelBack");
         SelectByName(app, name);
         Do(app, "tap LabelEdit");
         string form = app.Show();
         Assert.Contains($"Entry name: \"{name}\"", form);
+        Assert.Contains("Entry id_number: \"\"", form);
         Assert.Contains("ComboBox status: pending", form);
         Assert.Contains("ComboBox id_type: passport", form);
         Assert.Contains("CheckBox vip: [x]", form);

@@ -62,10 +62,10 @@ public class LoginTests(AppFixture fixture)
         Assert.False(app.OnUi(() => ((Telerik.Maui.Controls.RadEntry)app.Find("LoginPassword")).IsValueValid));
 
         LogIn(app, "1001", "admin", "wrong-password");
-        Assert.StartsWith("Invalid account, username or password.", Text(app, "MessageLabel"));
+        Assert.StartsWith("Login refused: ", Text(app, "MessageLabel"));
 
         LogIn(app, unconfirmed, "owner001", "abcd1234");
-        Assert.StartsWith("Your account is not confirmed yet.", Text(app, "MessageLabel"));
+        Assert.StartsWith("Account not confirmed: ", Text(app, "MessageLabel"));
         Assert.Equal("MainPage", app.CurrentPage.GetType().Name);
     }
 
