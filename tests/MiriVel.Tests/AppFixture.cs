@@ -50,6 +50,7 @@ public sealed class AppFixture : IDisposable
     {
         Server.StopAsync().GetAwaiter().GetResult();
         Environment.SetEnvironmentVariable("MIRIVEL_SERVER", null);
+        Directory.Delete(Root, true);
     }
 }
 
