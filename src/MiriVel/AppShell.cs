@@ -14,7 +14,7 @@ namespace MIRIVEL
         public static string jwt_token = string.Empty;
         public static readonly string ApiBaseUrl = HostApp.Url("https://api.rental-service.example/api/");
         public static int app_version = 13;
-        public static string App_Server_Url => HostApp.ApiBaseUrl + "/api/";
+        public static string App_Server_Url => AppData.base_url_api;
 
         public AppShell()
         {

@@ -30,6 +30,6 @@ namespace MIRIVEL
 
     public static class Config
     {
-        public static string BASE_URL => HostApp.ApiBaseUrl + "/api/";
+        public static string BASE_URL => AppData.base_url_api;
     }
 }
