@@ -41,7 +41,7 @@ public partial class AssetsPage : ContentPage
         // use it to reach this page instance.
         MessagingCenter.Subscribe<object, string>(this, "NotifyAssetEditing", (sender, imageurl) =>
         {
-            if (imageurl != "")
+            if (!string.IsNullOrEmpty(imageurl))
                 PopupPhoto(imageurl);
             else
                 NotifyAssetEditing();

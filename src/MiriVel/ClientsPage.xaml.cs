@@ -38,7 +38,7 @@ public partial class ClientsPage
         // popup.
         MessagingCenter.Subscribe<object, string>(this, "NotifyClientEditing", (sender, imageurl) =>
         {
-            if (imageurl != "")
+            if (!string.IsNullOrEmpty(imageurl))
             {
                 PopupPhoto(imageurl);
                 return;

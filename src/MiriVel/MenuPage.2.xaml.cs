@@ -80,7 +80,7 @@ public partial class MenuPage : ContentPage
     /// With day_only 0 the offset counts months from now; otherwise it counts days from the 1st of
     /// the month chosen by currentMonthOffset.
     /// </summary>
-    private void LoadInsightsForOffset(int offset, int day_only = 0)
+    private async Task LoadInsightsForOffset(int offset, int day_only = 0)
     {
         var now = DateTime.Now;
         string monthDate = "";
@@ -112,7 +112,7 @@ public partial class MenuPage : ContentPage
         }
 
         // Display in UI
-        GetTodaysInsightAsync(monthDate, day_only);
+        await GetTodaysInsightAsync(monthDate, day_only);
     }
 
     private async void OnPointerEntered(object sender, PointerEventArgs e)

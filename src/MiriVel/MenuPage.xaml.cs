@@ -397,7 +397,7 @@ public partial class MenuPage : ContentPage
     }
 
     bool isfirstload;
-    public async void GetTodaysInsightAsync(string date = "", int day_only = 0)
+    public async Task GetTodaysInsightAsync(string date = "", int day_only = 0)
     {
         // While this flag is true, both swipe handlers ignore input, so period requests do not
         // overlap.
@@ -537,7 +537,7 @@ public partial class MenuPage : ContentPage
         isLoadingGetTodaysInsightAsync = false;
     }
 
-    private void OnInsightsSwipeLeft(object? sender, EventArgs e)
+    private async void OnInsightsSwipeLeft(object? sender, EventArgs e)
     {
         if (isLoadingGetTodaysInsightAsync || currentMonthOffset >= 0)
             return;
@@ -562,11 +562,11 @@ public partial class MenuPage : ContentPage
         RightArrowIncomeToday.IsVisible = true;
         LeftArrowIncomeToday.IsVisible = false;
 
-        LoadInsightsForOffset(currentMonthOffset);
+        await LoadInsightsForOffset(currentMonthOffset);
         LoadInsightsForOffset(currentDayOffset, 1);
     }
 
-    private void OnInsightsSwipeRight(object? sender, EventArgs e)
+    private async void OnInsightsSwipeRight(object? sender, EventArgs e)
     {
         if (isLoadingGetTodaysInsightAsync)
             return;
@@ -578,7 +578,7 @@ public partial class MenuPage : ContentPage
         LeftArrowIncomeToday.IsVisible = false;
 
         currentMonthOffset--;
-        LoadInsightsForOffset(currentMonthOffset);
+        await LoadInsightsForOffset(currentMonthOffset);
         LoadInsightsForOffset(currentDayOffset, 1);
     }
 }

@@ -318,6 +318,7 @@ namespace MIRIVEL
             }
             foreach (FormField fieldType in RentalData._typeSpecificFields)
             {
+                fieldType.Value = "";
                 foreach (var field in SelectedRental.Meta)
                 {
                     if (fieldType.Name == field.Key)

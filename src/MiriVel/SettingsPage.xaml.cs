@@ -331,6 +331,7 @@ public partial class SettingsPage : ContentPage
                     BusyIndicator.Show(false);
                     // Awaited so the message is dismissed before the popup reopens on top of it.
                     await SharedPopup.ShowAsync(Convert.ToString(result?.message));
+                    signatureImageUrl = $"{HostApp.Url("https://backend.example/api/uploads/signatures")}{MainPage.sLoginAccountNumber}/user.png?d={DateTime.Now.ToString("yyyyyMMddHHmmss")}";
 
                     CloseSignatureButton.IsVisible = true;
                     CancelSignatureButton.IsVisible = false;

@@ -128,7 +128,7 @@ public class AssetsTests(AppFixture fixture)
         using var app = OnAssets();
         Do(app, "tap LabelAdd", "set UnitTypePicker Boat", $"set name \"{name}\"", "pick " + file, "tap photo_url_upload");
         Assert.Contains("Image photo_url_view: (image data) (tap)", app.Show());
-        Do(app, "tap LabelSave", "tap Close", "tap LabelBack");
+        Do(app, "tap photo_url_view", "tap LabelSave", "tap Close", "tap LabelBack");
 
         string path = (string)Stored(name)["photo_url"];
         Assert.StartsWith("uploads/", path);

@@ -122,7 +122,7 @@ public class ClientsTests(AppFixture fixture)
         string form = app.Show();
         Assert.Contains("Image photo_url_view: (image data) (tap)", form);
         Assert.Contains("Image id_image_url_view: (image data) (tap)", form);
-        Do(app, "tap LabelSave", "tap Close", "tap LabelBack");
+        Do(app, "tap photo_url_view", "tap LabelSave", "tap Close", "tap LabelBack");
 
         string photoPath = (string)Stored(name)["photo_url"], idPath = (string)Stored(name)["id_image_url"];
         Assert.Equal(File.ReadAllBytes(photo), Http.GetByteArrayAsync($"{Origin}/api/{photoPath}").Result);

@@ -48,7 +48,17 @@ public class DashboardTests(AppFixture fixture)
         app.Run("tap LeftArrow");
         double day = Figure(app, "IncomeToday"), month = Figure(app, "IncomeThisMonth");
         Pay(75, first.AddHours(10));
+        Pay(40, first.AddMonths(1).AddHours(9));
+        string token = Uri.EscapeDataString(MIRIVEL.AppShell.jwt_token);
+        double dayOne = (double)System.Text.Json.Nodes.JsonNode.Parse(Http.GetStringAsync(
+            $"{Origin}/api/todays_insight.php?account=1001&token={token}&date={first.AddMonths(1):yyyy-MM-dd}&day_only=1").Result)["income_this_today"];
 
+        for (int i = 0; i < 3; i++)
+        {
+            app.Run("tap RightArrow");
+            Assert.Equal(("Income Day 01", dayOne), (Text(app, "LabelIncomeToday"), Figure(app, "IncomeToday")));
+            app.Run("tap LeftArrow");
+        }
         app.Run("tap RightArrow");
         app.Run("swipe LabelTodayInsights left");
         Assert.Equal("Today's Insights", Text(app, "LabelTodayInsights"));

@@ -100,6 +100,7 @@ public class RentalsTests(AppFixture fixture)
         app.Run("set start_datetime 2032-01-01 08:00");
         app.Run("set end_datetime 2032-01-03 08:00");
         app.Run("set status reserved");
+        app.Run("set pickup_location Pier");
         app.Run("tap Save");
         Assert.Equal("Rental added successfully!", Text(app, "MessageLabel"));
         app.Run("tap Close");
@@ -113,7 +114,15 @@ public class RentalsTests(AppFixture fixture)
 
         app.Run("select RentalsGridView 0");
         app.Run("tap Edit");
-        Assert.Contains("Entry rental_rate: \"45\"", app.Show());
+        string edited = app.Show();
+        Assert.Contains("Entry rental_rate: \"45\"", edited);
+        Assert.Contains("Entry pickup_location: \"Pier\"", edited);
+        app.Run("tap Back");
+        int bare = Rental("daily", "2032-02-01 08:00", "2032-02-02 08:00", 40, "reserved");
+        app.Run("tap Refresh");
+        Select(app, bare);
+        app.Run("tap Edit");
+        Assert.Contains("Entry pickup_location: \"\"", app.Show());
     }
 
     [Fact]
@@ -130,10 +139,13 @@ public class RentalsTests(AppFixture fixture)
 
         app.Run("tap New Transaction");
         Assert.Contains("ComboBox rental_id: Kayak (Rico Diaz) (reserved)", app.Show());
-        app.Run("set type payment");
         app.Run("set amount 30");
         app.Run("set datetime 2032-12-20 12:00");
         app.Run("set notes deposit");
+        app.Run("tap Save");
+        Assert.Contains("The type must be payment, adjustment, penalty or refund.", Text(app, "MessageLabel"));
+        app.Run("tap Close");
+        app.Run("set type payment");
         app.Run("tap Save");
         Assert.Equal("Transaction added successfully!", Text(app, "MessageLabel"));
         app.Run("tap Close");

@@ -76,7 +76,9 @@ public class SettingsTests(AppFixture fixture)
         byte[] png = File.ReadAllBytes(Path.Combine(fixture.Store.UploadsDir, $"signatures{account}", "user.png"));
         Assert.Equal(new byte[] { 0x89, (byte)'P', (byte)'N', (byte)'G' }, png[..4]);
 
-        Do(app, "tap Close", "tap CloseSignatureButton", "go menu", "go settings", "tap Signature");
+        Do(app, "tap Close", "tap CloseSignatureButton", "tap Signature");
+        Assert.Contains($"Image signatureImage: {Origin}/api/uploads/signatures{account}/user.png?d=", app.Show());
+        Do(app, "tap CloseSignatureButton", "go menu", "go settings", "tap Signature");
         string screen = app.Show();
         Assert.Contains($"Image signatureImage: {Origin}/api/uploads/signatures{account}/user.png?d=", screen);
         Assert.Contains("Button CloseSignatureButton: Close", screen);

@@ -114,6 +114,14 @@ public class TasksTests(AppFixture fixture)
         app.Run("tap Close");
         app.Run("tap Back");
         Assert.Contains($"{name.ToUpperInvariant()} | Honda Click 125 | 12.50 | PENDING | LOW", app.Show());
+
+        string bare = "Bare " + Guid.NewGuid().ToString("N")[..6];
+        var fields = new FormUrlEncodedContent(new Dictionary<string, string> { ["name"] = bare, ["asset_id"] = "10" });
+        Assert.True(Http.PostAsync($"{Origin}/api/save_task.php?token={Uri.EscapeDataString(AppShell.jwt_token)}&id=0", fields).Result.IsSuccessStatusCode);
+        app.Run("tap Refresh");
+        app.Run($"select TasksGridView {Row(app, bare)}");
+        app.Run("tap Edit");
+        Assert.Contains("Entry location: \"\"", app.Show());
     }
 
     [Fact]
