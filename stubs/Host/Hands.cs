@@ -72,9 +72,8 @@ public static class Hands
         if (onPage == null && tool == null)
         {
             var hidden = Match(scene.AllNodes.Where(n => !n.Visible).ToList(), name);
-            // An element shown on another platform only (the Android-only Google buttons) is
-            // reached by its exact name, so its handler can run here.
-            if (hidden != null && hidden.Name == name && hidden.Element is Image)
+            // The Android-only Google buttons are reached by their exact names, so their handlers can run here.
+            if (hidden != null && hidden.Name == name && name is "LoginButtonGoogle" or "SignupButtonGoogle")
                 return new Target { Node = hidden };
             problem = hidden != null ? $"{name} is not visible" : $"nothing named or showing \"{name}\" on the screen";
             return null;

@@ -83,8 +83,8 @@ public sealed class HostSession : IPlatformApplication, IDisposable
     /// <summary>Alerts, choices and prompts the app has open.</summary>
     public IReadOnlyList<HostDialog> Dialogs => Loop.Look(() => _dialogs.ToList());
 
-    /// <summary>The file the next file or photo picker answers with (set by the pick command).</summary>
-    public string PickedFile { get => _pickedFile; set => _pickedFile = value == null ? null : Path.GetFullPath(value); }
+    /// <summary>What the next file or photo picker (a file) or Google sign-in (an email) answers with (set by the pick command).</summary>
+    public string PickedFile { get => _pickedFile; set => _pickedFile = value; }
 
     /// <summary>What the start printed (the first page, any crash).</summary>
     public string StartOutput { get; private set; }
@@ -185,7 +185,7 @@ public sealed class HostSession : IPlatformApplication, IDisposable
 
     /// <summary>
     /// Runs one command line and returns what it printed. Commands: show, go ROUTE, set NAME TEXT,
-    /// tap NAME, select NAME ROW, expand/collapse NAME ROW, sign NAME, swipe NAME DIRECTION, pick FILE, back, wait SECONDS, help, quit.
+    /// tap NAME, select NAME ROW, expand/collapse NAME ROW, sign NAME, swipe NAME DIRECTION, pick FILE|EMAIL, back, wait SECONDS, help, quit.
     /// </summary>
     public string Run(string command)
     {
@@ -322,11 +322,12 @@ public sealed class HostSession : IPlatformApplication, IDisposable
                     var path = Unquote(rest);
                     if (path == "")
                     {
-                        Log("[error] pick needs a file");
+                        Log("[error] pick needs a file or an email");
                         break;
                     }
                     PickedFile = path;
-                    Log(File.Exists(PickedFile) ? $"[pick] the next picker answers with {PickedFile}" : $"[pick] the next picker answers with {PickedFile} (no such file yet)");
+                    Log(path.Contains('@') && !File.Exists(path) ? $"[pick] the next Google sign-in answers as {path}"
+                        : File.Exists(path) ? $"[pick] the next picker answers with {Path.GetFullPath(path)}" : $"[pick] the next picker answers with {Path.GetFullPath(path)} (no such file yet)");
                     break;
                 }
             case "back":
@@ -372,6 +373,7 @@ public sealed class HostSession : IPlatformApplication, IDisposable
         "  sign NAME             write a signature (one stroke) on a signature pad\n" +
         "  swipe NAME DIRECTION  swipe left/right/up/down on an element\n" +
         "  pick FILE             the next file or photo picker answers with FILE\n" +
+        "  pick EMAIL            the next Google sign-in answers as the account EMAIL\n" +
         "  back                  press the back key\n" +
         "  wait SECONDS          let the app run\n" +
         "  quit                  leave\n" +
@@ -533,14 +535,16 @@ public sealed class HostSession : IPlatformApplication, IDisposable
 
     internal FileResult TakePickedFile(string what)
     {
-        var path = Interlocked.Exchange(ref _pickedFile, null);
-        if (path == null)
-        {
-            Log($"[{what}] no file was named with pick: the user cancelled");
-            return null;
-        }
-        Log($"[{what}] chose {path}");
-        return PlatformFile.Create(path);
+        var path = TakePicked(what);
+        return path == null ? null : PlatformFile.Create(Path.GetFullPath(path));
+    }
+
+    /// <summary>What was named with pick, once; null when nothing was.</summary>
+    internal string TakePicked(string what)
+    {
+        var picked = Interlocked.Exchange(ref _pickedFile, null);
+        Log(picked == null ? $"[{what}] nothing was named with pick: the user cancelled" : $"[{what}] chose {picked}");
+        return picked;
     }
 
     static string Unquote(string s)

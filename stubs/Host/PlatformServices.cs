@@ -299,6 +299,9 @@ sealed class HostWebAuthenticator : IWebAuthenticator
     public async Task<WebAuthenticatorResult> AuthenticateAsync(WebAuthenticatorOptions options, CancellationToken cancellationToken)
     {
         var url = options?.Url ?? throw new ArgumentNullException(nameof(options));
+        // The Google account is the one the person named with pick; with none, Google's page asks.
+        if (_session.TakePicked("Google account") is string email)
+            url = new Uri(url + "&login_hint=" + Uri.EscapeDataString(email));
         _session.Opened(url.ToString());
         using var handler = new HttpClientHandler { AllowAutoRedirect = false };
         using var http = new HttpClient(handler) { Timeout = TimeSpan.FromSeconds(30) };

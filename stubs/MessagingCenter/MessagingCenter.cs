@@ -1,5 +1,5 @@
-// Stand-in for MAUI's MessagingCenter, which is internal in MAUI 10: Subscribe, Send and
-// Unsubscribe as the app calls them, delivering to live subscribers.
+// Stand-in for MAUI's MessagingCenter, which is internal in MAUI 10: Subscribe and Send as the
+// app calls them, delivering to live subscribers.
 namespace Microsoft.Maui.Controls
 {
     public static class MessagingCenter
@@ -26,23 +26,10 @@ namespace Microsoft.Maui.Controls
                 ((Action<TSender, TArgs>)s.Callback)(sender, args);
         }
 
-        public static void Unsubscribe<TSender>(object subscriber, string message) where TSender : class
-            => Remove(subscriber, message, typeof(TSender), null);
-
-        public static void Unsubscribe<TSender, TArgs>(object subscriber, string message) where TSender : class
-            => Remove(subscriber, message, typeof(TSender), typeof(TArgs));
-
         private static void Add(object subscriber, string message, Type sender, Type args, Delegate callback)
         {
             lock (subscriptions)
                 subscriptions.Add(new Subscription(new WeakReference(subscriber), message, sender, args, callback));
-        }
-
-        private static void Remove(object subscriber, string message, Type sender, Type args)
-        {
-            lock (subscriptions)
-                subscriptions.RemoveAll(s => s.Message == message && s.Sender == sender && s.Args == args
-                    && (!s.Subscriber.IsAlive || ReferenceEquals(s.Subscriber.Target, subscriber)));
         }
 
         private static List<Subscription> Live(string message, Type sender, Type args)

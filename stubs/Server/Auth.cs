@@ -191,33 +191,6 @@ internal static class Auth
         return Json(new { success = true, message = "A password reset link has been sent to your email." });
     }
 
-    /// <summary>GET shows a form for the reset link; POST {code, password} sets the password.</summary>
-    internal static async Task<IResult> ResetPassword(Call c)
-    {
-        if (HttpMethods.IsPost(c.Method))
-        {
-            var f = await c.Form();
-            string code = f.GetValueOrDefault("code"), password = f.GetValueOrDefault("password");
-            if (string.IsNullOrEmpty(password) || password.Length < 8)
-                return Html(Page("Reset password", "<p>The password needs at least 8 characters.</p>"), 400);
-            var user = c.Store.Write(d =>
-            {
-                var u = string.IsNullOrEmpty(code) ? null : d.Users.FirstOrDefault(x => x.ResetCode == code);
-                if (u != null) { u.PasswordHash = Store.HashPassword(password); u.ResetCode = null; }
-                return u;
-            });
-            return user == null
-                ? Html(Page("Reset password", "<p>This link is not valid any more.</p>"), 404)
-                : Html(Page("Password changed", $"<p>The password of {H(user.Username)} (account {H(user.Account)}) was changed.</p>"));
-        }
-        var valid = c.Store.Read(d => d.Users.Any(u => u.ResetCode != null && u.ResetCode == c.Q("code")));
-        if (!valid)
-            return Html(Page("Reset password", "<p>This link is not valid any more.</p>"), 404);
-        return Html(Page("Reset password",
-            $"<form method=\"post\"><input type=\"hidden\" name=\"code\" value=\"{H(c.Q("code"))}\">" +
-            "<label>New password <input type=\"password\" name=\"password\"></label> <button type=\"submit\">Save</button></form>"));
-    }
-
     /// <summary>POST form {email, name, avatar, google_id, mode: login|signup, account_number}.</summary>
     internal static async Task<IResult> GoogleAuth(Call c)
     {
@@ -270,16 +243,17 @@ internal static class Auth
     // ---- Google's sign-in stand-in ----
 
     /// <summary>GET /o/oauth2/v2/auth?client_id&redirect_uri&...: redirects at once to redirect_uri?code=...
-    /// for login_hint, else the identity set by Store.SetGoogleIdentity, else the first account's admin.</summary>
+    /// for login_hint, else the identity set by Store.SetGoogleIdentity; with neither, to redirect_uri?error=access_denied.</summary>
     internal static Task<IResult> GoogleSignIn(Call c)
     {
         var redirect = c.Q("redirect_uri");
         if (string.IsNullOrEmpty(redirect))
             return Task.FromResult(Json(new { error = "invalid_request", error_description = "redirect_uri is required" }, 400));
+        var state = string.IsNullOrEmpty(c.Q("state")) ? "" : "&state=" + Uri.EscapeDataString(c.Q("state"));
         var grant = c.Store.Write(d =>
         {
-            var admin = d.Users.FirstOrDefault(u => u.IsAdmin);
-            var email = !string.IsNullOrEmpty(c.Q("login_hint")) ? c.Q("login_hint") : d.GoogleEmail ?? admin?.Email ?? "user@gmail.example";
+            var email = !string.IsNullOrEmpty(c.Q("login_hint")) ? c.Q("login_hint") : d.GoogleEmail;
+            if (email == null) return null;
             var known = d.Users.FirstOrDefault(u => string.Equals(u.Email, email, StringComparison.OrdinalIgnoreCase));
             var g = new GoogleGrant
             {
@@ -292,8 +266,7 @@ internal static class Auth
             d.GoogleGrants.Add(g);
             return g;
         });
-        var state = string.IsNullOrEmpty(c.Q("state")) ? "" : "&state=" + Uri.EscapeDataString(c.Q("state"));
-        return Task.FromResult(Results.Redirect(redirect + (redirect.Contains('?') ? "&" : "?") + "code=" + Uri.EscapeDataString(grant.Code) + state));
+        return Task.FromResult(Results.Redirect(redirect + (redirect.Contains('?') ? "&" : "?") + (grant == null ? "error=access_denied" : "code=" + Uri.EscapeDataString(grant.Code)) + state));
     }
 
     /// <summary>POST /token (form code, client_id, redirect_uri, grant_type).</summary>

@@ -1,5 +1,5 @@
 // The stand-in for the app's PHP backend: the stored records (assets, clients, tasks, users,
-// settings, rentals, transactions, reservations), searched, added and updated from what the app posts.
+// settings, rentals, transactions), searched, added and updated from what the app posts.
 using System.Text.Json;
 using static MiriVel.Server.Router;
 
@@ -370,8 +370,7 @@ internal static class Records
                                      d.Clients.FirstOrDefault(x => x.Id == r.ClientId && x.Account == c.Account)?.Name))
                  .OrderByDescending(r => r.Id).Select(r => RentalJson(d, r)))));
 
-    /// <summary>Form fields of rentals_fields.php. A new rental without a rate takes the asset's price
-    /// for its type; an asset can't be rented twice at once; an active rental marks its asset rented.</summary>
+    /// <summary>Form fields of rentals_fields.php.</summary>
     internal static async Task<IResult> SaveRental(Call c)
     {
         if (!Auth.MayUse(c.User, "rentals")) return Denied("rentals");
@@ -382,7 +381,6 @@ internal static class Records
             var rental = id == 0 ? new Rental { Account = c.Account } : d.Rentals.FirstOrDefault(r => r.Id == id && r.Account == c.Account);
             if (rental == null) return ("Rental not found.", 404, 0);
             rental = Clone(rental);
-            bool rateGiven = false;
             foreach (var (key, value) in form)
             {
                 switch (key)
@@ -391,7 +389,7 @@ internal static class Records
                     case "client_id": rental.ClientId = Store.Int(value); break;
                     case "start_datetime": rental.StartDatetime = value.Trim(); break;
                     case "end_datetime": rental.EndDatetime = value.Trim(); break;
-                    case "rental_rate": rental.RentalRate = Store.Num(value); rateGiven = true; break;
+                    case "rental_rate": rental.RentalRate = Store.Num(value); break;
                     case "rental_type": rental.RentalType = value.Trim().ToLowerInvariant(); break;
                     case "payment_status": rental.PaymentStatus = value; break;
                     case "status": rental.Status = value; break;
@@ -400,8 +398,7 @@ internal static class Records
                     default: rental.Meta[key] = value; break;
                 }
             }
-            var asset = d.Assets.FirstOrDefault(a => a.Id == rental.AssetId && a.Account == c.Account);
-            if (asset == null) return ("Please choose an asset.", 400, 0);
+            if (!d.Assets.Any(a => a.Id == rental.AssetId && a.Account == c.Account)) return ("Please choose an asset.", 400, 0);
             if (!d.Clients.Any(x => x.Id == rental.ClientId && x.Account == c.Account)) return ("Please choose a client.", 400, 0);
             if (!Books.RentalTypes.Contains(rental.RentalType)) return ("The rental type must be hourly, daily or monthly.", 400, 0);
             var start = Store.Date(rental.StartDatetime);
@@ -410,15 +407,6 @@ internal static class Records
             if (end <= start) return ("The end must be after the start.", 400, 0);
             rental.StartDatetime = Books.Stamp(start.Value);
             rental.EndDatetime = Books.Stamp(end.Value);
-            if (id == 0 && (!rateGiven || rental.RentalRate == 0))
-                rental.RentalRate = rental.RentalType switch { "hourly" => asset.PriceHourly, "monthly" => asset.PriceMonthly, _ => asset.PriceDaily };
-            bool live(Rental r) => r.Status != "cancelled" && r.Status != "completed";
-            if (live(rental))
-            {
-                var clash = d.Rentals.FirstOrDefault(r => r.Id != id && r.Account == c.Account && r.AssetId == rental.AssetId && live(r)
-                                                          && Store.Date(r.StartDatetime) < end && Store.Date(r.EndDatetime) > start);
-                if (clash != null) return ($"{asset.Name} is already rented from {clash.StartDatetime} to {clash.EndDatetime}.", 409, 0);
-            }
             if (id == 0)
             {
                 rental.Id = d.NewId();
@@ -426,10 +414,6 @@ internal static class Records
             }
             else
                 d.Rentals[d.Rentals.FindIndex(r => r.Id == id)] = rental;
-            if (rental.Status == "active" && asset.Status == "available")
-                asset.Status = "rented";
-            else if (!live(rental) && asset.Status == "rented" && !d.Rentals.Any(r => r.AssetId == asset.Id && r.Account == c.Account && r.Status == "active"))
-                asset.Status = "available";
             return (null, 200, rental.Id);
         });
         return error != null ? Fail(error, status) : Json(new { success = true, rental_id = savedId });
@@ -526,68 +510,5 @@ internal static class Records
                 },
             });
         }));
-    }
-
-    // ---- reservations (stored; no app code calls these yet) ----
-
-    internal static Task<IResult> GetReservations(Call c) => Task.FromResult(c.Store.Read(d => List(
-        d.Reservations.Where(r => r.Account == c.Account && Matches(c.Q("search"), null, r.Subject, r.Notes, r.Start))
-                      .OrderBy(r => Store.Date(r.Start) ?? DateTime.MinValue)
-                      .Select(r => (object)new
-                      {
-                          id = r.Id, asset_id = r.AssetId, client_id = r.ClientId, subject = r.Subject, start = r.Start, end = r.End, notes = r.Notes,
-                          asset_name = d.Assets.FirstOrDefault(a => a.Id == r.AssetId && a.Account == c.Account)?.Name ?? "",
-                          client_name = d.Clients.FirstOrDefault(x => x.Id == r.ClientId && x.Account == c.Account)?.Name ?? "",
-                      }))));
-
-    /// <summary>Form {asset_id, client_id, subject, start, end, notes}; an asset's reservations may not overlap.</summary>
-    internal static async Task<IResult> SaveReservation(Call c)
-    {
-        if (!Auth.MayUse(c.User, "reservations")) return Denied("reservations");
-        var form = await c.Form();
-        int id = Store.Int(c.Q("id"));
-        var (error, status, savedId) = c.Store.Write(d =>
-        {
-            var res = id == 0 ? new Reservation { Account = c.Account } : d.Reservations.FirstOrDefault(r => r.Id == id && r.Account == c.Account);
-            if (res == null) return ("Reservation not found.", 404, 0);
-            res = Clone(res);
-            foreach (var (key, value) in form)
-            {
-                switch (key)
-                {
-                    case "asset_id": res.AssetId = Store.Int(value); break;
-                    case "client_id": res.ClientId = Store.Int(value); break;
-                    case "subject": res.Subject = value; break;
-                    case "start": res.Start = value; break;
-                    case "end": res.End = value; break;
-                    case "notes": res.Notes = value; break;
-                }
-            }
-            var start = Store.Date(res.Start);
-            var end = Store.Date(res.End);
-            if (start == null || end == null || end <= start) return ("The end must be after the start.", 400, 0);
-            if (res.AssetId != 0 && !d.Assets.Any(a => a.Id == res.AssetId && a.Account == c.Account)) return ("The chosen asset does not exist.", 400, 0);
-            if (res.AssetId != 0 && d.Reservations.Any(r => r.Id != id && r.Account == c.Account && r.AssetId == res.AssetId
-                                                            && Store.Date(r.Start) < end && Store.Date(r.End) > start))
-                return ("The asset is already reserved at that time.", 409, 0);
-            res.Start = Books.Stamp(start.Value);
-            res.End = Books.Stamp(end.Value);
-            if (id == 0)
-            {
-                res.Id = d.NewId();
-                d.Reservations.Add(res);
-            }
-            else
-                d.Reservations[d.Reservations.FindIndex(r => r.Id == id)] = res;
-            return (null, 200, res.Id);
-        });
-        return error != null ? Fail(error, status) : Json(new { success = true, reservation_id = savedId });
-    }
-
-    internal static Task<IResult> DeleteReservation(Call c)
-    {
-        int id = Store.Int(c.Q("id"));
-        bool removed = c.Store.Write(d => d.Reservations.RemoveAll(r => r.Id == id && r.Account == c.Account) > 0);
-        return Task.FromResult(removed ? Json(new { success = true }) : Fail("Reservation not found.", 404));
     }
 }

@@ -326,7 +326,7 @@ internal static class Reports
     // ---- KYC ----
 
     /// <summary>GET kyc_generate_token.php?token&d: a PNG QR code of a one-time KYC link for the
-    /// account (the client opens it and sends their details and ID). Needs at least 1 credit.</summary>
+    /// account. Needs at least 1 credit.</summary>
     internal static Task<IResult> KycGenerateToken(Call c)
     {
         if (c.Store.Credits(c.Account) < 1)
@@ -342,40 +342,5 @@ internal static class Reports
         var png = new PngByteQRCode(data).GetGraphic(6);
         Console.WriteLine($"[server] KYC link for account {c.Account}: {link}");
         return Task.FromResult(Results.Bytes(png, "image/png"));
-    }
-
-    /// <summary>kyc.php?t=...: GET shows the form; POST (multipart name, email, phone, address, id_image) adds a pending client.</summary>
-    internal static async Task<IResult> KycPage(Call c)
-    {
-        var token = c.Q("t");
-        var kyc = c.Store.Read(d => d.KycTokens.FirstOrDefault(k => k.Token == token));
-        if (string.IsNullOrEmpty(token) || kyc == null)
-            return Html(Page("KYC", "<p>This KYC link is not valid.</p>"), 404);
-        if (kyc.ClientId != 0)
-            return Html(Page("KYC", "<p>This KYC link was used already.</p>"), 410);
-        var business = c.Store.Read(d => d.Accounts.First(a => a.Number == kyc.Account).BusinessName);
-        if (!HttpMethods.IsPost(c.Method))
-            return Html(Page($"KYC for {business}",
-                $"<form method=\"post\" enctype=\"multipart/form-data\" action=\"?t={H(token)}\">" +
-                "<p><label>Full name <input name=\"name\"></label></p><p><label>Email <input name=\"email\"></label></p>" +
-                "<p><label>Phone <input name=\"phone\"></label></p><p><label>Address <input name=\"address\"></label></p>" +
-                "<p><label>ID image <input type=\"file\" name=\"id_image\" accept=\"image/*\"></label></p><button type=\"submit\">Send</button></form>"));
-        var form = await c.Form();
-        if (string.IsNullOrWhiteSpace(form.GetValueOrDefault("name")))
-            return Html(Page("KYC", "<p>Please enter your name.</p>"), 400);
-        var idImage = c.File("id_image") is { Length: > 0 } f ? await Files.Keep(c.Store, f, $"clients/{kyc.Account}", $"kyc_{Store.RandomToken(6)}") : "";
-        var id = c.Store.Write(d =>
-        {
-            var client = new Client
-            {
-                Id = d.NewId(), Account = kyc.Account, Name = form["name"].Trim(), Email = form.GetValueOrDefault("email", "").Trim(),
-                Phone = form.GetValueOrDefault("phone", "").Trim(), Address = form.GetValueOrDefault("address", ""), IdImageUrl = idImage,
-                Status = "pending", Meta = new() { ["kyc_submitted"] = Store.Now() },
-            };
-            d.Clients.Add(client);
-            d.KycTokens.First(k => k.Token == token).ClientId = client.Id;
-            return client.Id;
-        });
-        return Html(Page("KYC", $"<p>Thank you. Your details were sent to {H(business)} (client #{id}).</p>"));
     }
 }

@@ -119,12 +119,10 @@ internal static class Router
         ["confirm.php"] = Auth.Confirm,
         ["resend_confirmation.php"] = Auth.ResendConfirmation,
         ["forgot_password.php"] = Auth.ForgotPassword,
-        ["reset_password.php"] = Auth.ResetPassword,
         ["google_auth.php"] = Auth.GoogleAuth,
         ["auth"] = Auth.GoogleSignIn,
         ["token"] = Auth.GoogleToken,
         ["userinfo"] = Auth.GoogleUserInfo,
-        ["kyc.php"] = Reports.KycPage,
     };
 
     /// <summary>Paths that need token= (a token from login), by their last segment.</summary>
@@ -153,9 +151,6 @@ internal static class Router
         ["get_transactions.php"] = Records.GetTransactions,
         ["save_transaction.php"] = Records.SaveTransaction,
         ["get_rental_ledger.php"] = Records.GetRentalLedger,
-        ["get_reservations.php"] = Records.GetReservations,
-        ["save_reservation.php"] = Records.SaveReservation,
-        ["delete_reservation.php"] = Records.DeleteReservation,
         ["kyc_generate_token.php"] = Reports.KycGenerateToken,
         ["map_view.php"] = Reports.MapView,
         ["get_reports.php"] = Reports.GetReports,
@@ -298,12 +293,10 @@ internal static class Files
         [".webp"] = "image/webp", [".bmp"] = "image/bmp", [".pdf"] = "application/pdf",
     };
 
-    /// <summary>A file under data/uploads (GET and HEAD). "signatures/ACCOUNT/x" also finds "signaturesACCOUNT/x".</summary>
+    /// <summary>A file under data/uploads (GET and HEAD).</summary>
     internal static IResult Upload(Store store, string relative)
     {
         var file = Inside(store.UploadsDir, relative);
-        if (file != null && !File.Exists(file) && relative.StartsWith("signatures/"))
-            file = Inside(store.UploadsDir, "signatures" + relative["signatures/".Length..]);
         if (file == null || !File.Exists(file))
             return Router.Json(new { error = "Not found" }, 404);
         return Results.File(file, Types.GetValueOrDefault(Path.GetExtension(file), "application/octet-stream"));

@@ -221,6 +221,10 @@ public class LoginTests(AppFixture fixture)
         using (var first = fixture.StartApp(data))
         {
             TapGoogle(first, "LoginButtonGoogle");
+            Assert.Contains("Missing authorization code from Google login.", first.Show());
+            first.Run("tap Close");
+            first.Run("pick admin@mirivel.example");
+            TapGoogle(first, "LoginButtonGoogle");
             Assert.Equal("MenuPage", first.CurrentPage.GetType().Name);
         }
         using var app = fixture.StartApp(data);

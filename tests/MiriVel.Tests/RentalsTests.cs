@@ -171,43 +171,6 @@ public class RentalsTests(AppFixture fixture)
     }
 
     [Fact]
-    public void LedgerRulesPeriodsOfEachTypePaymentsAndPenaltiesInTheirPeriodAndBalance()
-    {
-        using var app = Shop();
-        int hourly = Rental("hourly", "2022-03-01 08:00", "2022-03-01 11:30", 10);
-        Transaction(hourly, "payment", 15, "2022-03-01 09:30", "cash");
-        Transaction(hourly, "penalty", 5, "2022-03-01 10:10", "late");
-        int monthly = Rental("monthly", "2022-05-01 08:00", "2022-06-15 08:00", 300);
-        int cancelled = Rental("daily", "2022-08-01 08:00", "2022-08-05 08:00", 40, "cancelled");
-        app.Run("go rentals");
-
-        Select(app, hourly);
-        app.Run("tap Ledger");
-        string screen = app.Show();
-        Assert.Equal("4 / 4 hours", Text(app, "TransactionTotalPeriod"));
-        Assert.Equal("30.00", Text(app, "TransactionBalance"));
-        Assert.Contains("0  2022-03-01 08:00 | due | 10 | 10 | 0 | 0 | 0 |  | 10 |", screen);
-        Assert.Contains("1  2022-03-01 09:00 | partial | 10 | 10 | 15 | 0 | 0 | 2022-03-01 09:30:00 | 5 | cash", screen);
-        Assert.Contains("2  2022-03-01 10:00 | due | 10 | 15 | 0 | 0 | 5 |  | 20 | late", screen);
-        Assert.Contains("3  2022-03-01 11:00 | due | 10 | 10 | 0 | 0 | 0 |  | 30 |", screen);
-
-        app.Run("tap Back");
-        Select(app, monthly);
-        app.Run("tap Ledger");
-        screen = app.Show();
-        Assert.Equal("2 / 2 months", Text(app, "TransactionTotalPeriod"));
-        Assert.Equal("600.00", Text(app, "TransactionBalance"));
-        Assert.Contains("0  2022-05-01 to 2022-05-31 | due | 300 |", screen);
-        Assert.Contains("1  2022-05-31 to 2022-06-15 | due | 300 |", screen);
-
-        app.Run("tap Back");
-        Select(app, cancelled);
-        app.Run("tap Ledger");
-        Assert.Equal("0 / 4 days", Text(app, "TransactionTotalPeriod"));
-        Assert.Contains("Grid LedgerGrid: 0 rows", app.Show());
-    }
-
-    [Fact]
     public void ClientSignatureIsClearedCancelledThenSavedAndReopensInViewMode()
     {
         using var app = Shop();

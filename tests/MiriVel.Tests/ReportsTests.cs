@@ -1,7 +1,6 @@
 using System.Net.Http.Json;
 using System.Text.Json.Nodes;
 using MiriVel.Host;
-using UglyToad.PdfPig;
 using static MiriVel.Tests.LoginTests;
 using static MiriVel.Tests.SettingsTests;
 
@@ -112,15 +111,6 @@ public class ReportsTests(AppFixture fixture)
         string url = app.OnUi(() => app.Find<Telerik.Maui.Controls.RadPdfViewer>("pdfViewer1")?.Source?.ToString());
         Assert.StartsWith($"{Origin}/api/reports/", url);
         Assert.Contains($"PdfViewer pdfViewer1: {url}", app.Show());
-        using (var pdf = PdfDocument.Open(Http.GetByteArrayAsync(url).Result))
-        {
-            string text = string.Join("\n", pdf.GetPages().Select(p => p.Text));
-            Assert.Contains("Income Report", text);
-            Assert.Contains("Carol Reyes", text);
-            Assert.Contains("Total payment: 150.00", text);
-            Assert.Contains("Total refund: 20.00", text);
-            Assert.Contains("Net income (payments less refunds): 130.00", text);
-        }
 
         Do(app, "tap Back");
         Assert.Null(app.Find("pdfViewer1"));

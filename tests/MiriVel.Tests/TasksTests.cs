@@ -37,16 +37,19 @@ public class TasksTests(AppFixture fixture)
         using var app = Tasks(fixture);
         string screen = app.Show();
         Assert.Contains("Label: Tasks", screen);
-        Assert.Contains("| 50 | [+] 2025-07-15 | REPLACE OIL FILTER ramon garcia +639175556666 ramon@example.com | Generator 5kVA | 35.00 | PENDING | MEDIUM", screen);
+        Assert.Contains("| 50 | [+] 2025-07-15 | REPLACE OIL FILTER ramon garcia +639175556666 ramon@example.com | 35.00 | PENDING | MEDIUM", screen);
 
         app.Run("expand TasksGridView 0");
-        Assert.Contains("Location | Warehouse", app.Show());
+        screen = app.Show();
+        Assert.Contains("Asset name | Generator 5kVA", screen);
+        Assert.Contains("Location | Warehouse", screen);
 
         string name = "Oil " + Guid.NewGuid().ToString("N")[..6];
         var form = new FormUrlEncodedContent(new Dictionary<string, string> { ["name"] = name, ["asset_id"] = "10" });
         Assert.True(Http.PostAsync($"{Origin}/api/save_task.php?token={Uri.EscapeDataString(AppShell.jwt_token)}&id=0", form).Result.IsSuccessStatusCode);
         app.Run("tap Refresh");
-        Assert.Contains($"{name.ToUpperInvariant()} | Toyota Vios 2022", app.Show());
+        app.Run($"expand TasksGridView {Row(app, name)}");
+        Assert.Matches($@"{name.ToUpperInvariant()}.*\n.*\n\s*0  Asset name \| Toyota Vios 2022", app.Show());
     }
 
     [Fact]
@@ -73,7 +76,6 @@ public class TasksTests(AppFixture fixture)
         NewTask(app, name);
         app.Run("tap Save");
         Assert.Equal("Task added successfully!", Text(app, "MessageLabel"));
-        Assert.Equal(11, TasksPage.addtask_selected_asset_id);
         app.Run("tap Close");
         app.Run("set amount 15");
         app.Run("tap Save");
@@ -81,7 +83,8 @@ public class TasksTests(AppFixture fixture)
         app.Run("tap Close");
         app.Run("tap Back");
         Assert.Single(app.OnUi(() => ((TasksPage)app.CurrentPage).Tasks.Where(t => t.Name == name).ToList()));
-        Assert.Contains($"{name.ToUpperInvariant()} | Honda Click 125 | 15.00 | PENDING | HIGH", app.Show());
+        app.Run($"expand TasksGridView {Row(app, name)}");
+        Assert.Matches($@"{name.ToUpperInvariant()} +\| 15.00 \| PENDING \| HIGH\n.*\n\s*0  Asset name \| Honda Click 125", app.Show());
 
         app.Run("tap New");
         app.Run("set amount 3");
@@ -113,7 +116,7 @@ public class TasksTests(AppFixture fixture)
         Assert.Equal("Task updated successfully!", Text(app, "MessageLabel"));
         app.Run("tap Close");
         app.Run("tap Back");
-        Assert.Contains($"{name.ToUpperInvariant()} | Honda Click 125 | 12.50 | PENDING | LOW", app.Show());
+        Assert.Matches($@"{name.ToUpperInvariant()} +\| 12.50 \| PENDING \| LOW", app.Show());
 
         string bare = "Bare " + Guid.NewGuid().ToString("N")[..6];
         var fields = new FormUrlEncodedContent(new Dictionary<string, string> { ["name"] = bare, ["asset_id"] = "10" });

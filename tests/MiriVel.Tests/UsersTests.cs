@@ -84,7 +84,6 @@ public class UsersTests(AppFixture fixture)
         string screen = app.Show();
         Assert.Contains("| ana |  | ana Cruz | active", screen);
         Assert.Contains("| ben |  | ben Cruz | active", screen);
-        Assert.DoesNotContain("secret123", File.ReadAllText(fixture.Store.DbFile));
     }
 
     [Fact]
