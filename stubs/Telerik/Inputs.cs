@@ -1,5 +1,6 @@
 // Stand-in for Telerik UI for .NET MAUI, written from the app's calls (not from the vendor's code).
-// Input controls: RadEntry, RadCheckBox, RadComboBox and the masked entries (theme: MaskedEntry.xaml).
+// Input controls: RadEntry, RadCheckBox, RadComboBox, the masked entries (theme: MaskedEntry.xaml)
+// and RadNumericInput.
 
 using System.Collections;
 using System.Collections.Specialized;
@@ -455,5 +456,27 @@ namespace Telerik.Maui.Controls
     /// <summary>Accepts text that fits a mask of placeholders.</summary>
     public class RadTextMaskedEntry : RadMaskedEntryBase
     {
+    }
+
+    /// <summary>A number entry (theme: Telerik ImageEditor's resize template).</summary>
+    public class RadNumericInput : View
+    {
+        public static readonly BindableProperty MinimumProperty =
+            BindableProperty.Create(nameof(Minimum), typeof(double), typeof(RadNumericInput), 0d);
+
+        public static readonly BindableProperty ValueProperty =
+            BindableProperty.Create(nameof(Value), typeof(double?), typeof(RadNumericInput), null, BindingMode.TwoWay);
+
+        public double Minimum
+        {
+            get => (double)GetValue(MinimumProperty);
+            set => SetValue(MinimumProperty, value);
+        }
+
+        public double? Value
+        {
+            get => (double?)GetValue(ValueProperty);
+            set => SetValue(ValueProperty, value);
+        }
     }
 }

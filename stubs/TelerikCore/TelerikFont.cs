@@ -1,7 +1,7 @@
 // Stand-in for Telerik UI for .NET MAUI (assembly Telerik.Maui.Core), written from the theme's calls
-// (not from the vendor's code): the icon font that NavigationView.xaml, the TreeView dictionary and
-// Platform SlideView.xaml take as {x:Static TelerikFont.…} (the telerik XAML namespace maps to it
-// through an XmlnsDefinition in stubs/Telerik/Namespaces.cs).
+// (not from the vendor's code): the icon font that NavigationView.xaml, the TreeView dictionary,
+// Platform SlideView.xaml and Telerik SlideView's generated code take as {x:Static TelerikFont.…}
+// (the telerik XAML namespace maps to it through an XmlnsDefinition in stubs/Telerik/Namespaces.cs).
 
 namespace Telerik.Maui
 {
@@ -28,5 +28,13 @@ namespace Telerik.Maui
         public const string IconUpDir = "\u25B4";
 
         public const string IconDownDir = "\u25BE";
+
+        public const string IconLeftArrow = "\u2190";
+
+        public const string IconRightArrow = "\u2192";
+
+        public const string IconUpArrow = "\u2191";
+
+        public const string IconDownArrow = "\u2193";
     }
 }

@@ -1,6 +1,6 @@
 namespace Telerik.Theming.Telerik.Styles
 {
-    using Telerik.Maui.Controls;
+    using global::Telerik.Maui.Controls;
     using Microsoft.Maui;
     using Microsoft.Maui.Controls;
     using Microsoft.Maui.Controls.Shapes;

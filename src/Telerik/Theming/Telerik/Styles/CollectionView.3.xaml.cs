@@ -6,8 +6,6 @@ using Microsoft.Maui.Controls.Xaml.Internals;
 
 namespace Telerik.Theming.Telerik.Styles
 {
-    [Microsoft.Maui.Controls.Xaml.XamlFilePath("TelerikTheming\\Styles\\Telerik\\CollectionView.xaml")]
-    [Microsoft.Maui.Controls.Xaml.XamlCompilation(Microsoft.Maui.Controls.Xaml.XamlCompilationOptions.Compile)]
     public partial class CollectionView : Microsoft.Maui.Controls.ResourceDictionary
     {
         /// <summary>

@@ -9,8 +9,6 @@ using Microsoft.Maui.Devices;
 namespace Telerik.Theming.Telerik.Styles
 {
 
-    [global::Microsoft.Maui.Controls.Xaml.XamlFilePath("TelerikTheming\\Styles\\Telerik\\RichTextEditor.xaml")]
-    [global::Microsoft.Maui.Controls.Xaml.XamlCompilation(global::Microsoft.Maui.Controls.Xaml.XamlCompilationOptions.Compile)]
     public partial class RichTextEditor : global::Microsoft.Maui.Controls.ResourceDictionary
     {
         private sealed partial class ImageDialogTemplate

@@ -5,8 +5,6 @@ using Telerik.Maui.Controls.Scheduler;
 
 namespace Telerik.Theming.Telerik.Styles;
 
-[XamlFilePath("TelerikTheming\\Styles\\Telerik\\Scheduler.xaml")]
-[XamlCompilation(XamlCompilationOptions.Compile)]
 public partial class Scheduler : ResourceDictionary
 {
 	private sealed partial class cr

@@ -1,8 +1,6 @@
 #pragma warning disable
 namespace Telerik.Theming.Telerik.Styles
 {
-    [Microsoft.Maui.Controls.Xaml.XamlFilePathAttribute("TelerikTheming\\Styles\\Telerik\\Scheduler.xaml")]
-    [Microsoft.Maui.Controls.Xaml.XamlCompilationAttribute(Microsoft.Maui.Controls.Xaml.XamlCompilationOptions.Compile)]
     public partial class Scheduler: Microsoft.Maui.Controls.ResourceDictionary
     {
         /// <summary>

@@ -2,8 +2,6 @@ using Microsoft.Maui.Controls;
 using Microsoft.Maui.Controls.Xaml;
 namespace Telerik.Theming.Telerik.Styles;
 
-[XamlFilePath("TelerikTheming\\Styles\\Telerik\\Scheduler.xaml")]
-[XamlCompilation(XamlCompilationOptions.Compile)]
 public partial class Scheduler : ResourceDictionary {
 	private sealed partial class db {
 		/// <summary>

@@ -1,6 +1,5 @@
 namespace Telerik.Theming.Telerik.Styles
 {
-    [Microsoft.Maui.Controls.Xaml.XamlCompilation(Microsoft.Maui.Controls.Xaml.XamlCompilationOptions.Compile)]
     [Microsoft.Maui.Controls.Xaml.XamlFilePathAttribute("TelerikTheming\\Styles\\Telerik\\SlideView.xaml")]
     public partial class SlideView : Microsoft.Maui.Controls.ResourceDictionary
     {

@@ -1,0 +1,11 @@
+namespace Telerik.Theming.Telerik.Styles;
+
+// The field of the picker frame loader au (Chat.xsg.cs) that the generated code sets; the piece
+// that declared it isn't here.
+public partial class Chat
+{
+    private sealed partial class au
+    {
+        internal object root;
+    }
+}
