@@ -100,4 +100,9 @@ namespace Telerik.Maui.Controls
             set => SetValue(ContentPaddingProperty, value);
         }
     }
+
+    /// <summary>A view drawn by its ControlTemplate (ControlTemplate comes from TemplatedView).</summary>
+    public class RadCompositeContentView : TemplatedView
+    {
+    }
 }

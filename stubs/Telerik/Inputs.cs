@@ -398,6 +398,28 @@ namespace Telerik.Maui.Controls
         }
     }
 
+    /// <summary>An input of a number between Minimum and Maximum (theme: the image editor's resize panel).</summary>
+    public class RadNumericInput : View
+    {
+        public static readonly BindableProperty ValueProperty =
+            BindableProperty.Create(nameof(Value), typeof(double?), typeof(RadNumericInput), null, BindingMode.TwoWay);
+
+        public static readonly BindableProperty MinimumProperty =
+            BindableProperty.Create(nameof(Minimum), typeof(double), typeof(RadNumericInput), double.MinValue);
+
+        public double? Value
+        {
+            get => (double?)GetValue(ValueProperty);
+            set => SetValue(ValueProperty, value);
+        }
+
+        public double Minimum
+        {
+            get => (double)GetValue(MinimumProperty);
+            set => SetValue(MinimumProperty, value);
+        }
+    }
+
     /// <summary>
     /// An entry that accepts only text of a given form (a mask); its control template holds a
     /// RadEntry. The kinds below differ in the form they accept.

@@ -5,11 +5,16 @@
 
 namespace Telerik.Maui.Controls
 {
+    /// <summary>The base of RadSlider: a MAUI Slider (Value, Minimum, Maximum).</summary>
+    public class RadSliderBase : Slider
+    {
+    }
+
     /// <summary>
     /// A MAUI Slider (Value, Minimum, Maximum come from Slider) with ticks, a thumb styled by
     /// ThumbStyle and a tooltip showing the value while dragging.
     /// </summary>
-    public class RadSlider : Slider
+    public class RadSlider : RadSliderBase
     {
         public static readonly BindableProperty BackTrackThicknessProperty =
             BindableProperty.Create(nameof(BackTrackThickness), typeof(double), typeof(RadSlider), 0d);

@@ -138,6 +138,12 @@ namespace Telerik.Maui.Controls
         public static readonly BindableProperty TextColorProperty =
             BindableProperty.Create(nameof(TextColor), typeof(Color), typeof(LabelToolbarItemView), null);
 
+        public static readonly BindableProperty DisplayOptionsProperty =
+            BindableProperty.Create(nameof(DisplayOptions), typeof(ToolbarItemDisplayOptions), typeof(LabelToolbarItemView), ToolbarItemDisplayOptions.Image | ToolbarItemDisplayOptions.Text);
+
+        public static readonly BindableProperty HorizontalTextAlignmentProperty =
+            BindableProperty.Create(nameof(HorizontalTextAlignment), typeof(TextAlignment), typeof(LabelToolbarItemView), TextAlignment.Start);
+
         public static readonly BindableProperty ImageSpacingProperty =
             BindableProperty.Create(nameof(ImageSpacing), typeof(double), typeof(LabelToolbarItemView), 0d);
 
@@ -152,6 +158,27 @@ namespace Telerik.Maui.Controls
             get => (double)GetValue(ImageSpacingProperty);
             set => SetValue(ImageSpacingProperty, value);
         }
+
+        public ToolbarItemDisplayOptions DisplayOptions
+        {
+            get => (ToolbarItemDisplayOptions)GetValue(DisplayOptionsProperty);
+            set => SetValue(DisplayOptionsProperty, value);
+        }
+
+        public TextAlignment HorizontalTextAlignment
+        {
+            get => (TextAlignment)GetValue(HorizontalTextAlignmentProperty);
+            set => SetValue(HorizontalTextAlignmentProperty, value);
+        }
+    }
+
+    /// <summary>What a toolbar item view shows: its image, its text or both.</summary>
+    [Flags]
+    public enum ToolbarItemDisplayOptions
+    {
+        None = 0,
+        Image = 1,
+        Text = 2,
     }
 
     /// <summary>Shows a button item of a toolbar: its image and text inside a border.</summary>
@@ -219,6 +246,14 @@ namespace Telerik.Maui.Controls
     /// <summary>Shows a button item that opens a drop-down.</summary>
     public class DropDownButtonToolbarItemView : ButtonToolbarItemView
     {
+        public static readonly BindableProperty IsDropDownIndicatorVisibleProperty =
+            BindableProperty.Create(nameof(IsDropDownIndicatorVisible), typeof(bool), typeof(DropDownButtonToolbarItemView), true);
+
+        public bool IsDropDownIndicatorVisible
+        {
+            get => (bool)GetValue(IsDropDownIndicatorVisibleProperty);
+            set => SetValue(IsDropDownIndicatorVisibleProperty, value);
+        }
     }
 
     /// <summary>Shows a button item that opens a list to pick from.</summary>

@@ -91,8 +91,13 @@ namespace Telerik.Maui.Controls.TreeView
     {
     }
 
+    /// <summary>The base of the buttons of a tree item.</summary>
+    public class TreeViewItemButton : RadButton
+    {
+    }
+
     /// <summary>The button that expands or collapses a tree item (a leaf has none to show).</summary>
-    public class TreeViewItemExpandButton : RadButton
+    public class TreeViewItemExpandButton : TreeViewItemButton
     {
         public static readonly BindableProperty IsExpandedProperty =
             BindableProperty.Create(nameof(IsExpanded), typeof(bool), typeof(TreeViewItemExpandButton), false);

@@ -7,8 +7,6 @@ namespace Telerik.Theming.Platform.Styles
 	using Microsoft.Maui.Controls.Shapes;
 	using Trigger = Microsoft.Maui.Controls.Trigger;
 
-	[XamlCompilation(XamlCompilationOptions.Compile)]
-	[XamlFilePathAttribute("TelerikTheming\\Styles\\Platform\\Chat.xaml")]
 	public partial class Chat : ResourceDictionary
 	{
 		private sealed partial class fv

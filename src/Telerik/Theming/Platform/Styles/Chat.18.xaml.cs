@@ -8,8 +8,6 @@ namespace Telerik.Theming.Platform.Styles
     /// <summary>
     /// The platform implementation of tht Chat styles for Telerik UI
     /// </summary>
-    [XamlFilePath("TelerikTheming\\Styles\\Platform\\Chat.xaml")]
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class Chat : ResourceDictionary
     {
         private sealed partial class fz

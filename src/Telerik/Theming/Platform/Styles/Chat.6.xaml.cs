@@ -3,7 +3,6 @@ namespace Telerik.Theming.Platform.Styles
     using Microsoft.Maui.Controls;
     using Microsoft.Maui.Controls.Xaml;
 
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class Chat : ResourceDictionary
     {
         /// <summary>

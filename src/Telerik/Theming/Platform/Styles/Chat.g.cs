@@ -8,8 +8,6 @@ using global::System.Diagnostics.CodeAnalysis;
 
 // Ignore Spelling: local Maui
 namespace Telerik.Theming.Platform.Styles {
-    [global::Microsoft.Maui.Controls.Xaml.XamlCompilationAttribute(global::Microsoft.Maui.Controls.Xaml.XamlCompilationOptions.Compile)]
-    [global::Microsoft.Maui.Controls.Xaml.XamlFilePathAttribute("TelerikTheming\\Styles\\Platform\\Chat.xaml")]
     public partial class Chat : global::Microsoft.Maui.Controls.ResourceDictionary {
         private sealed partial class fa {
             public fa() {

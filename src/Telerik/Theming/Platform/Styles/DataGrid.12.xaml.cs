@@ -3,8 +3,6 @@ using Microsoft.Maui.Controls.Xaml;
 
 namespace Telerik.Theming.Platform.Styles
 {
-	[XamlFilePath("TelerikTheming\\Styles\\Platform\\DataGrid.xaml")]
-	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class DataGrid : ResourceDictionary
 	{
 		/// <summary>

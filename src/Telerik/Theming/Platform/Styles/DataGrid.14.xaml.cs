@@ -3,7 +3,6 @@ using Microsoft.Maui.Controls.Xaml;
 
 namespace Telerik.Theming.Platform.Styles;
 
-[global::Microsoft.Maui.Controls.Xaml.XamlCompilationAttribute(global::Microsoft.Maui.Controls.Xaml.XamlCompilationOptions.Compile)]
 public partial class DataGrid : global::Microsoft.Maui.Controls.ResourceDictionary
 {
     private sealed partial class hh

@@ -5,8 +5,6 @@ using Microsoft.Maui.Devices;
 using Telerik.Maui.Controls;
 namespace Telerik.Theming.Platform.Styles
 {
-	[global::Microsoft.Maui.Controls.Xaml.XamlCompilation(global::Microsoft.Maui.Controls.Xaml.XamlCompilationOptions.Compile)]
-	[global::Microsoft.Maui.Controls.Xaml.XamlFilePath("TelerikTheming\\Styles\\Platform\\ImageEditor.xaml")]
 	public partial class ImageEditor : global::Microsoft.Maui.Controls.ResourceDictionary
 	{
 		sealed partial class ic

@@ -2,8 +2,6 @@ namespace Telerik.Theming.Platform.Styles {
 	using Microsoft.Maui.Controls;
 	using Microsoft.Maui.Controls.Xaml; 
 	
-	[XamlFilePath("TelerikTheming\\Styles\\Platform\\RichTextEditor.xaml")]
-	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class RichTextEditor : ResourceDictionary {
 		private sealed partial class ResourceScope {
 			/// <summary>

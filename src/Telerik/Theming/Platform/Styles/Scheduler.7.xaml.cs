@@ -5,7 +5,6 @@ using Microsoft.Maui.Graphics;
 
 namespace Telerik.Theming.Platform.Styles
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class Scheduler : ResourceDictionary
     {
         private sealed partial class ResourceHolder

@@ -3,7 +3,6 @@ using Microsoft.Maui.Controls.Xaml;
 
 namespace Telerik.Theming.Platform.Styles;
 
-[XamlCompilation(XamlCompilationOptions.Compile)]
 public partial class Scheduler : ResourceDictionary
 {
 	private sealed partial class StyleHelper

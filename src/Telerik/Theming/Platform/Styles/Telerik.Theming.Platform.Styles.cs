@@ -4,8 +4,6 @@ using Microsoft.Maui.Controls.Xaml;
 
 namespace Telerik.Theming.Platform.Styles;
 
-[XamlCompilation(XamlCompilationOptions.Compile)]
-[XamlFilePath("TelerikTheming\\Styles\\Platform\\AIPrompt.xaml")]
 public partial class AIPrompt : ResourceDictionary
 {
     private sealed partial class ee

@@ -1,8 +1,6 @@
 using Microsoft.Maui.Controls;
 namespace Telerik.Theming.Platform.Styles;
 
-[Microsoft.Maui.Controls.Xaml.XamlCompilation(Microsoft.Maui.Controls.Xaml.XamlCompilationOptions.Compile)]
-[Microsoft.Maui.Controls.Xaml.XamlFilePath("TelerikTheming\\Styles\\Platform\\Toolbar.xaml")]
 public partial class Toolbar : ResourceDictionary
 {
 	/// <summary>

@@ -1,7 +1,5 @@
 namespace Telerik.Theming.Platform.Styles
 {
-    [Microsoft.Maui.Controls.Xaml.XamlCompilationAttribute(Microsoft.Maui.Controls.Xaml.XamlCompilationOptions.Compile)]
-    [Microsoft.Maui.Controls.Xaml.XamlFilePathAttribute("TelerikTheming\\Styles\\Platform\\Toolbar.xaml")]
     public partial class Toolbar : Microsoft.Maui.Controls.ResourceDictionary
     {
         private sealed partial class mc

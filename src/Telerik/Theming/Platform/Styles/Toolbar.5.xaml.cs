@@ -1,13 +1,11 @@
 #pragma warning disable
 
 namespace Telerik.Theming.Platform.Styles {
-    using Aliases;
     using Microsoft.Maui;
     using Microsoft.Maui.Controls;
     using Microsoft.Maui.Controls.Xaml;
     using Microsoft.Maui.Controls.Shapes;
     using Microsoft.Maui.Controls.PlatformConfiguration;
-    using Telerik.Licensing;
     using MIRIVEL;
     
     public partial class Toolbar : global::Microsoft.Maui.Controls.ResourceDictionary {

@@ -2,7 +2,6 @@ namespace Telerik.Theming.Platform.Styles
 {
     using Microsoft.Maui.Controls;
     using Microsoft.Maui.Controls.Xaml;
-    using Telerik.Themes.Core;
 
     public partial class DataGrid : global::Microsoft.Maui.Controls.ResourceDictionary {
         private sealed partial class Helper {

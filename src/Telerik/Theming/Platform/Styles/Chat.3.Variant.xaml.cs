@@ -1,0 +1,16 @@
+// The constructor of Chat.3: it calls an InitializeComponent that exists nowhere (no Chat.xaml). Kept out of the build.
+namespace Telerik.Theming.Platform.Styles
+{
+    public partial class Chat : Microsoft.Maui.Controls.ResourceDictionary
+    {
+      /// <summary>
+      /// Constructing this dictionary loads the styles declared in Chat.xaml, so each instance
+      /// carries its own copy of those resources.
+      /// </summary>
+      public Chat() : base()
+      {
+        // Without this call the dictionary stays empty and the chat styles never apply.
+        this.InitializeComponent();
+      }
+    }
+}
