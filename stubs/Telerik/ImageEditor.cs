@@ -1,5 +1,5 @@
 // Stand-in for Telerik UI for .NET MAUI, written from the app's calls (not from the vendor's code).
-// The views of RadImageEditor's toolbar that the Telerik ImageEditor theme styles, and the content
+// The views of RadImageEditor's toolbar that the Telerik and Platform ImageEditor themes style, and the content
 // views of its crop, resize and filter options.
 // No page of the app uses these controls: they are what the theme's styles target, and they keep
 // the values the styles set.

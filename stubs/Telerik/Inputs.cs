@@ -458,7 +458,7 @@ namespace Telerik.Maui.Controls
     {
     }
 
-    /// <summary>A number entry (theme: Telerik ImageEditor's resize template).</summary>
+    /// <summary>A number entry (theme: the Telerik and Platform ImageEditor resize templates).</summary>
     public class RadNumericInput : View
     {
         public static readonly BindableProperty MinimumProperty =
