@@ -1,9 +1,7 @@
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Media;
 using Microsoft.Maui.Storage;
-using MIRIVEL.AssetGroups;
 using MIRIVEL.Assets;
-using MIRIVEL.AssetSubcategories;
 using MIRIVEL.Clients;
 using MIRIVEL.Rentals;
 using MIRIVEL.Services;

@@ -1,5 +1,3 @@
-using ApexCollectionView.Models;
-using MIRIVEL.Services.AndroidPermission;
 using Microsoft.Maui.Controls.Internals;
 using System.Runtime.CompilerServices;
 using System.Text.Json;
@@ -37,7 +35,7 @@ public partial class UsersPage : ContentPage
 			grid.Children.Add(nameLabel);
 
 			var textLabel = new Label();
-			scope.RegisterName("TextLabel", textLabel);
+			((INameScope)scope).RegisterName("TextLabel", textLabel);
 			if (textLabel.StyleId == null)
 			{
 				textLabel.StyleId = "TextLabel";

@@ -1,4 +1,3 @@
-using MIRIVEL.Models;
 using MIRIVEL.Services;
 
 namespace MIRIVEL;

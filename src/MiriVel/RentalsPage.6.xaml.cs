@@ -2,8 +2,6 @@ using Telerik.Maui.Controls;
 using Telerik.Maui.Controls.Compatibility;
 using Microsoft.Maui.Controls;
 using System.Text.Json;
-using Plugin.MauiMtAdmob;
-using MIRIVEL.ViewModels;
 
 namespace MIRIVEL
 {

@@ -26,42 +26,11 @@ namespace MIRIVEL
             // Resolves against the row's binding context, so each detail area lists its own user's
             // entries.
             userMetaView.SetBinding(ItemsView.ItemsSourceProperty, "UserMetaList");
-            userMetaView.ItemTemplate = new DataTemplate(LoadUserMetaItemTemplate);
+            userMetaView.ItemTemplate = CreateFieldDetailTemplate();
 
             detailsBorder.Content = userMetaView;
             detailsLayout.Children.Add(detailsBorder);
             return detailsLayout;
-        }
-
-        /// <summary>
-        /// One access-right row of the details: "<Key> Access" and Yes/No, in the row-detail label
-        /// colours.
-        /// </summary>
-        private object LoadUserMetaItemTemplate()
-        {
-            var grid = new Grid
-            {
-                ColumnDefinitions =
-                {
-                    new ColumnDefinition(new GridLength(120)),
-                    new ColumnDefinition(new GridLength(200))
-                },
-                Padding = new Thickness(2)
-            };
-
-            var nameLabel = new Label { FontAttributes = FontAttributes.Bold, Padding = new Thickness(2) };
-            nameLabel.SetBinding(Label.TextProperty, "Field.Name");
-            var valueLabel = new Label { FontAttributes = FontAttributes.Bold, Padding = new Thickness(2) };
-            valueLabel.SetBinding(Label.TextProperty, "Field.Value");
-            if (TryFindRowDetailResource("myGridRowDetailLabel", out var labelColor))
-            {
-                nameLabel.TextColor = labelColor as Color;
-                valueLabel.TextColor = labelColor as Color;
-            }
-            Grid.SetColumn(valueLabel, 1);
-            grid.Children.Add(nameLabel);
-            grid.Children.Add(valueLabel);
-            return grid;
         }
 
         /// <summary>
