@@ -34,6 +34,51 @@ namespace Telerik.Maui.Controls
         }
     }
 
+    /// <summary>A Color gives a SolidColorBrush of it; anything else gives null.</summary>
+    public class ColorToRadBrushConverter : IValueConverter
+    {
+        public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            return value is Color color ? new SolidColorBrush(color) : null;
+        }
+
+        public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            throw new NotSupportedException("ColorToRadBrushConverter converts one way only.");
+        }
+    }
+
+    /// <summary>Gives the Value of the item whose Key equals the value, or FallbackValue if none does.</summary>
+    public class DictionaryConverter : IValueConverter
+    {
+        public IList<DictionaryConverterItem> Dictionary { get; } = new List<DictionaryConverterItem>();
+
+        public object FallbackValue { get; set; }
+
+        public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            foreach (var item in Dictionary)
+            {
+                if (Equals(item.Key, value))
+                    return item.Value;
+            }
+            return FallbackValue;
+        }
+
+        public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            throw new NotSupportedException("DictionaryConverter converts one way only.");
+        }
+    }
+
+    /// <summary>One Key and the Value a DictionaryConverter gives for it.</summary>
+    public class DictionaryConverterItem
+    {
+        public object Key { get; set; }
+
+        public object Value { get; set; }
+    }
+
     /// <summary>
     /// Gives the English text of one of the control strings by key; an unknown key gives the key
     /// itself. Works without a service provider (the app calls ProvideValue(null)).

@@ -25,6 +25,9 @@ namespace Telerik.Maui.Controls
         public static readonly BindableProperty CornerRadiusProperty =
             BindableProperty.Create(nameof(CornerRadius), typeof(Thickness), typeof(RadEntry), new Thickness(0));
 
+        public static readonly BindableProperty ReserveSpaceForErrorViewProperty =
+            BindableProperty.Create(nameof(ReserveSpaceForErrorView), typeof(bool), typeof(RadEntry), true);
+
         /// <summary>false marks the entered value as invalid (the real control then shows an error border).</summary>
         public bool IsValueValid
         {
@@ -50,6 +53,13 @@ namespace Telerik.Maui.Controls
         {
             get => (Thickness)GetValue(CornerRadiusProperty);
             set => SetValue(CornerRadiusProperty, value);
+        }
+
+        /// <summary>false leaves no room under the entry for the error message.</summary>
+        public bool ReserveSpaceForErrorView
+        {
+            get => (bool)GetValue(ReserveSpaceForErrorViewProperty);
+            set => SetValue(ReserveSpaceForErrorViewProperty, value);
         }
     }
 

@@ -1,6 +1,6 @@
 // Stand-in for Telerik UI for .NET MAUI, written from the app's calls (not from the vendor's code).
-// RadPdfViewer, the document it is given, and the parts of its search that the theme styles
-// (PdfViewer.xaml).
+// RadPdfViewer, the document it is given, and the parts of its search and selection menu that the
+// theme styles (PdfViewer.xaml, the Platform PdfViewer pieces).
 
 using Telerik.Maui.Controls.PdfViewer;
 
@@ -105,6 +105,18 @@ namespace Telerik.Maui.Controls.PdfViewer
             get => (Style)GetValue(BusyIndicatorToolbarItemStyleProperty);
             set => SetValue(BusyIndicatorToolbarItemStyleProperty, value);
         }
+    }
+
+    /// <summary>Which side of the selection menu its arrow is on.</summary>
+    public enum PdfViewerSelectionMenuArrowPosition
+    {
+        Up,
+        Down,
+    }
+
+    /// <summary>A button of the selection menu.</summary>
+    public class PdfViewerSelectionMenuButtonToolbarItemView : ButtonToolbarItemView
+    {
     }
 
     /// <summary>The entry of the search bar.</summary>

@@ -1,6 +1,7 @@
 // Stand-in for Telerik UI for .NET MAUI, written from the app's calls (not from the vendor's code).
 // RadToolbar, the toolbars of the PDF viewer and the rich text editor, and the views of toolbar
-// items that the theme styles (Toolbar.xaml, PdfViewer.xaml).
+// items that the theme styles (Toolbar.xaml, PdfViewer.xaml), and the items that the PDF viewer's
+// search bar template (Platform PdfViewer) puts in its toolbar.
 
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
@@ -33,6 +34,12 @@ namespace Telerik.Maui.Controls
 
         public static readonly BindableProperty ScrollBackwardButtonStyleProperty =
             BindableProperty.Create(nameof(ScrollBackwardButtonStyle), typeof(Style), typeof(RadToolbar), null);
+
+        public static readonly BindableProperty OrientationProperty =
+            BindableProperty.Create(nameof(Orientation), typeof(ToolbarOrientation), typeof(RadToolbar), ToolbarOrientation.Horizontal);
+
+        public static readonly BindableProperty ItemSpacingProperty =
+            BindableProperty.Create(nameof(ItemSpacing), typeof(double), typeof(RadToolbar), 0d);
 
         readonly ObservableCollection<RadToolbarItem> _items = new();
 
@@ -79,6 +86,19 @@ namespace Telerik.Maui.Controls
             set => SetValue(ScrollBackwardButtonStyleProperty, value);
         }
 
+        /// <summary>Whether the items run in a row or in a column.</summary>
+        public ToolbarOrientation Orientation
+        {
+            get => (ToolbarOrientation)GetValue(OrientationProperty);
+            set => SetValue(OrientationProperty, value);
+        }
+
+        public double ItemSpacing
+        {
+            get => (double)GetValue(ItemSpacingProperty);
+            set => SetValue(ItemSpacingProperty, value);
+        }
+
         void OnItemsChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
             if (e.OldItems != null)
@@ -92,6 +112,92 @@ namespace Telerik.Maui.Controls
                     AddLogicalChild(item);
             }
         }
+    }
+
+    /// <summary>Whether the items of a toolbar run in a row or in a column.</summary>
+    public enum ToolbarOrientation
+    {
+        Horizontal,
+        Vertical,
+    }
+
+    /// <summary>A toolbar item whose view takes Style.</summary>
+    public class ToolbarItem : RadToolbarItem
+    {
+        public static readonly BindableProperty StyleProperty =
+            BindableProperty.Create(nameof(Style), typeof(Style), typeof(ToolbarItem), null);
+
+        public Style Style
+        {
+            get => (Style)GetValue(StyleProperty);
+            set => SetValue(StyleProperty, value);
+        }
+    }
+
+    /// <summary>An item that shows a text and an image.</summary>
+    public class LabelToolbarItem : ToolbarItem
+    {
+        public static readonly BindableProperty TextProperty =
+            BindableProperty.Create(nameof(Text), typeof(string), typeof(LabelToolbarItem), null);
+
+        public static readonly BindableProperty ImageSourceProperty =
+            BindableProperty.Create(nameof(ImageSource), typeof(ImageSource), typeof(LabelToolbarItem), null);
+
+        public string Text
+        {
+            get => (string)GetValue(TextProperty);
+            set => SetValue(TextProperty, value);
+        }
+
+        public ImageSource ImageSource
+        {
+            get => (ImageSource)GetValue(ImageSourceProperty);
+            set => SetValue(ImageSourceProperty, value);
+        }
+    }
+
+    /// <summary>A label item that runs Command when tapped (the stand-in has no display to tap).</summary>
+    public class ButtonToolbarItem : LabelToolbarItem
+    {
+        public static readonly BindableProperty CommandProperty =
+            BindableProperty.Create(nameof(Command), typeof(System.Windows.Input.ICommand), typeof(ButtonToolbarItem), null);
+
+        public System.Windows.Input.ICommand Command
+        {
+            get => (System.Windows.Input.ICommand)GetValue(CommandProperty);
+            set => SetValue(CommandProperty, value);
+        }
+    }
+
+    /// <summary>An item that holds an entry; Text is the entry's text.</summary>
+    public class EntryToolbarItem : ToolbarItem
+    {
+        public static readonly BindableProperty TextProperty =
+            BindableProperty.Create(nameof(Text), typeof(string), typeof(EntryToolbarItem), null);
+
+        public string Text
+        {
+            get => (string)GetValue(TextProperty);
+            set => SetValue(TextProperty, value);
+        }
+    }
+
+    /// <summary>An item that holds a busy indicator, running while IsBusy is true.</summary>
+    public class BusyIndicatorToolbarItem : ToolbarItem
+    {
+        public static readonly BindableProperty IsBusyProperty =
+            BindableProperty.Create(nameof(IsBusy), typeof(bool), typeof(BusyIndicatorToolbarItem), false);
+
+        public bool IsBusy
+        {
+            get => (bool)GetValue(IsBusyProperty);
+            set => SetValue(IsBusyProperty, value);
+        }
+    }
+
+    /// <summary>A separator line between items.</summary>
+    public class SeparatorToolbarItem : ToolbarItem
+    {
     }
 
     /// <summary>Fits the page width to the viewer (a display action; the stand-in has no display).</summary>
@@ -364,5 +470,38 @@ namespace Telerik.Maui.Controls.PdfViewer
             get => (RadPdfViewer)GetValue(PdfViewerProperty);
             set => SetValue(PdfViewerProperty, value);
         }
+    }
+
+    /// <summary>The toolbar of the menu shown over a text selection; MenuItems are its items.</summary>
+    public class PdfViewerSelectionMenuToolbar : RadToolbar
+    {
+        public static readonly BindableProperty MenuItemsProperty =
+            BindableProperty.Create(nameof(MenuItems), typeof(IList<RadToolbarItem>), typeof(PdfViewerSelectionMenuToolbar), null);
+
+        public IList<RadToolbarItem> MenuItems
+        {
+            get => (IList<RadToolbarItem>)GetValue(MenuItemsProperty);
+            set => SetValue(MenuItemsProperty, value);
+        }
+    }
+
+    /// <summary>The entry of the search bar, holding the searched text.</summary>
+    public class PdfViewerSearchEntryToolbarItem : EntryToolbarItem
+    {
+    }
+
+    /// <summary>The busy indicator of the search bar.</summary>
+    public class PdfViewerSearchBusyIndicatorToolbarItem : BusyIndicatorToolbarItem
+    {
+    }
+
+    /// <summary>Goes to the previous search result (a display action; the stand-in has no display).</summary>
+    public class PdfViewerNavigateToPreviousSearchResultToolbarItem : ButtonToolbarItem
+    {
+    }
+
+    /// <summary>Goes to the next search result (a display action; the stand-in has no display).</summary>
+    public class PdfViewerNavigateToNextSearchResultToolbarItem : ButtonToolbarItem
+    {
     }
 }

@@ -3,7 +3,6 @@ using Microsoft.Maui.Controls;
 using Microsoft.Maui.Controls.Xaml;
 using Telerik.Maui;
 using Telerik.Maui.Controls;
-using Telerik.Maui.Controls.Toolbar;
 using Telerik.Maui.Controls.PdfViewer;
 using Microsoft.Maui.Graphics;
 using Microsoft.Maui.Platform;
