@@ -13,6 +13,10 @@ public partial class SettingsPage : ContentPage
     private Settings.SettingModel Settings { get; set; } = new();
     private string signatureImageUrl = string.Empty;
 
+    // The timestamp query parameter makes each URL unique, so a cached copy of an older
+    // signature image is not reused.
+    private static string OwnerSignatureUrl() => $"{HostApp.Url("https://backend.example/api/uploads/signatures")}{MainPage.sLoginAccountNumber}/user.png?d={DateTime.Now.ToString("yyyyyMMddHHmmss")}";
+
     public SettingsPage()
     {
         InitializeComponent();
@@ -96,9 +100,7 @@ public partial class SettingsPage : ContentPage
 
         }
 
-        // The timestamp query parameter makes each URL unique, so a cached copy of an older
-        // signature image is not reused.
-        string imageUrl = $"{HostApp.Url("https://backend.example/api/uploads/signatures")}{MainPage.sLoginAccountNumber}/user.png?d={DateTime.Now.ToString("yyyyyMMddHHmmss")}";
+        string imageUrl = OwnerSignatureUrl();
 
         // signatureImageUrl stays empty when the image is missing. OnSignatureClicked then opens a
         // blank pad instead of the saved image.
@@ -331,7 +333,7 @@ public partial class SettingsPage : ContentPage
                     BusyIndicator.Show(false);
                     // Awaited so the message is dismissed before the popup reopens on top of it.
                     await SharedPopup.ShowAsync(Convert.ToString(result?.message));
-                    signatureImageUrl = $"{HostApp.Url("https://backend.example/api/uploads/signatures")}{MainPage.sLoginAccountNumber}/user.png?d={DateTime.Now.ToString("yyyyyMMddHHmmss")}";
+                    signatureImageUrl = OwnerSignatureUrl();
 
                     CloseSignatureButton.IsVisible = true;
                     CancelSignatureButton.IsVisible = false;

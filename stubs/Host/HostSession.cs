@@ -326,8 +326,9 @@ public sealed class HostSession : IPlatformApplication, IDisposable
                         break;
                     }
                     PickedFile = path;
-                    Log(path.Contains('@') && !File.Exists(path) ? $"[pick] the next Google sign-in answers as {path}"
-                        : File.Exists(path) ? $"[pick] the next picker answers with {Path.GetFullPath(path)}" : $"[pick] the next picker answers with {Path.GetFullPath(path)} (no such file yet)");
+                    Log(File.Exists(path) ? $"[pick] the next picker answers with {Path.GetFullPath(path)}"
+                        : path.Contains('@') ? $"[pick] the next Google sign-in answers as {path}"
+                        : $"[pick] the next picker answers with {Path.GetFullPath(path)} (no such file yet)");
                     break;
                 }
             case "back":

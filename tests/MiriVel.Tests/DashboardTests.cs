@@ -10,6 +10,8 @@ public class DashboardTests(AppFixture fixture)
 {
     static double Figure(HostSession app, string name) => double.Parse(Text(app, name), NumberStyles.Number, CultureInfo.CurrentCulture);
 
+    static string Token() => Uri.EscapeDataString(MIRIVEL.AppShell.jwt_token);
+
     /// <summary>Stores a payment on the seed's monthly rental, as the Rentals page does.</summary>
     static void Pay(double amount, DateTime when)
     {
@@ -18,8 +20,7 @@ public class DashboardTests(AppFixture fixture)
             ["rental_id"] = "30", ["type"] = "payment", ["amount"] = amount.ToString(CultureInfo.InvariantCulture),
             ["datetime"] = when.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture),
         });
-        string token = Uri.EscapeDataString(MIRIVEL.AppShell.jwt_token);
-        Assert.True(Http.PostAsync($"{Origin}/api/save_transaction.php?account=1001&token={token}", form).Result.IsSuccessStatusCode);
+        Assert.True(Http.PostAsync($"{Origin}/api/save_transaction.php?account=1001&token={Token()}", form).Result.IsSuccessStatusCode);
     }
 
     [Fact]
@@ -49,9 +50,8 @@ public class DashboardTests(AppFixture fixture)
         double day = Figure(app, "IncomeToday"), month = Figure(app, "IncomeThisMonth");
         Pay(75, first.AddHours(10));
         Pay(40, first.AddMonths(1).AddHours(9));
-        string token = Uri.EscapeDataString(MIRIVEL.AppShell.jwt_token);
         double dayOne = (double)System.Text.Json.Nodes.JsonNode.Parse(Http.GetStringAsync(
-            $"{Origin}/api/todays_insight.php?account=1001&token={token}&date={first.AddMonths(1):yyyy-MM-dd}&day_only=1").Result)["income_this_today"];
+            $"{Origin}/api/todays_insight.php?account=1001&token={Token()}&date={first.AddMonths(1):yyyy-MM-dd}&day_only=1").Result)["income_this_today"];
 
         for (int i = 0; i < 3; i++)
         {

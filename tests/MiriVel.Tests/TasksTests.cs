@@ -17,6 +17,13 @@ public class TasksTests(AppFixture fixture)
 
     static int Row(HostSession app, string name) => app.OnUi(() => ((TasksPage)app.CurrentPage).Tasks.ToList().FindIndex(t => t.Name == name));
 
+    /// <summary>Stores a task of this name on the Toyota (asset 10), with no meta values, as the server takes it from the page.</summary>
+    static void PostTask(string name)
+    {
+        var form = new FormUrlEncodedContent(new Dictionary<string, string> { ["name"] = name, ["asset_id"] = "10" });
+        Assert.True(Http.PostAsync($"{Origin}/api/save_task.php?token={Uri.EscapeDataString(AppShell.jwt_token)}&id=0", form).Result.IsSuccessStatusCode);
+    }
+
     /// <summary>Fills the new-task form as a user does (the first edit shows Save and Cancel).</summary>
     static void NewTask(HostSession app, string name)
     {
@@ -45,8 +52,7 @@ public class TasksTests(AppFixture fixture)
         Assert.Contains("Location | Warehouse", screen);
 
         string name = "Oil " + Guid.NewGuid().ToString("N")[..6];
-        var form = new FormUrlEncodedContent(new Dictionary<string, string> { ["name"] = name, ["asset_id"] = "10" });
-        Assert.True(Http.PostAsync($"{Origin}/api/save_task.php?token={Uri.EscapeDataString(AppShell.jwt_token)}&id=0", form).Result.IsSuccessStatusCode);
+        PostTask(name);
         app.Run("tap Refresh");
         app.Run($"expand TasksGridView {Row(app, name)}");
         Assert.Matches($@"{name.ToUpperInvariant()}.*\n.*\n\s*0  Asset name \| Toyota Vios 2022", app.Show());
@@ -119,8 +125,7 @@ public class TasksTests(AppFixture fixture)
         Assert.Matches($@"{name.ToUpperInvariant()} +\| 12.50 \| PENDING \| LOW", app.Show());
 
         string bare = "Bare " + Guid.NewGuid().ToString("N")[..6];
-        var fields = new FormUrlEncodedContent(new Dictionary<string, string> { ["name"] = bare, ["asset_id"] = "10" });
-        Assert.True(Http.PostAsync($"{Origin}/api/save_task.php?token={Uri.EscapeDataString(AppShell.jwt_token)}&id=0", fields).Result.IsSuccessStatusCode);
+        PostTask(bare);
         app.Run("tap Refresh");
         app.Run($"select TasksGridView {Row(app, bare)}");
         app.Run("tap Edit");
