@@ -124,6 +124,7 @@ public static class Hands
         ToolbarItem t => t.Text,
         InputView i when !string.IsNullOrEmpty(i.Placeholder) => i.Placeholder,
         Image { Source: FileImageSource f } => f.File,
+        Image { Source: UriImageSource u } => u.Uri?.ToString(),
         ImageButton { Source: FileImageSource f } => f.File,
         _ => Ui.Get(e, "Text") as string,
     };

@@ -15,13 +15,13 @@ public class RentalsTests(AppFixture fixture)
 {
     int asset, client;
 
-    static int Post(string path, HttpContent form, string idKey)
+    internal static int Post(string path, HttpContent form, string idKey)
     {
         string reply = Http.PostAsync($"{Origin}/api/{path}?token={Uri.EscapeDataString(AppShell.jwt_token)}&id=0", form).Result.Content.ReadAsStringAsync().Result;
         return (int)JsonNode.Parse(reply)[idKey];
     }
 
-    static MultipartFormDataContent Multipart(string file, params (string Key, string Value)[] fields)
+    internal static MultipartFormDataContent Multipart(string file, params (string Key, string Value)[] fields)
     {
         var form = new MultipartFormDataContent { { new ByteArrayContent(new byte[] { 0x89, 0x50, 0x4E, 0x47 }), file, "a.png" } };
         foreach (var (key, value) in fields)

@@ -1,3 +1,4 @@
+using System.Text.RegularExpressions;
 using MiriVel.Host;
 using MIRIVEL;
 using static MiriVel.Tests.LoginTests;
@@ -17,10 +18,10 @@ public class TasksTests(AppFixture fixture)
 
     static int Row(HostSession app, string name) => app.OnUi(() => ((TasksPage)app.CurrentPage).Tasks.ToList().FindIndex(t => t.Name == name));
 
-    /// <summary>Stores a task of this name on the Toyota (asset 10), with no meta values, as the server takes it from the page.</summary>
-    static void PostTask(string name)
+    /// <summary>Stores a task of this name on the asset (the Toyota, 10, by default), with no meta values, as the server takes it from the page.</summary>
+    static void PostTask(string name, int asset = 10)
     {
-        var form = new FormUrlEncodedContent(new Dictionary<string, string> { ["name"] = name, ["asset_id"] = "10" });
+        var form = new FormUrlEncodedContent(new Dictionary<string, string> { ["name"] = name, ["asset_id"] = $"{asset}" });
         Assert.True(Http.PostAsync($"{Origin}/api/save_task.php?token={Uri.EscapeDataString(AppShell.jwt_token)}&id=0", form).Result.IsSuccessStatusCode);
     }
 
@@ -52,10 +53,15 @@ public class TasksTests(AppFixture fixture)
         Assert.Contains("Location | Warehouse", screen);
 
         string name = "Oil " + Guid.NewGuid().ToString("N")[..6];
-        PostTask(name);
+        int cart = RentalsTests.Post("save_asset.php", RentalsTests.Multipart("photo_url", ("name", "Cart " + name), ("type", "equipment")), "asset_id");
+        PostTask(name, cart);
         app.Run("tap Refresh");
         app.Run($"expand TasksGridView {Row(app, name)}");
-        Assert.Matches($@"{name.ToUpperInvariant()}.*\n.*\n\s*0  Asset name \| Toyota Vios 2022", app.Show());
+        screen = app.Show();
+        Assert.Matches($@"{name.ToUpperInvariant()}.*\n.*\n\s*0  Asset name \| Cart {name}", screen);
+        string photo = Regex.Match(screen, $@"{name.ToUpperInvariant()}[\s\S]*?Asset Photo \| Image: (\S+) \(tap\)").Groups[1].Value;
+        app.Run("tap " + photo);
+        Assert.Contains("Image PopupImage: " + photo, app.Show());
     }
 
     [Fact]
