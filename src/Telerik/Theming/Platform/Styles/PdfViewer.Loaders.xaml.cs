@@ -5,76 +5,58 @@ namespace Telerik.Theming.Platform.Styles;
 // the desktop one (ip in PdfViewer.3: a vertical toolbar, padded on MacCatalyst), the page box
 // (CurrentPageTemplate in Telerik.Recursive: CurrentPageNumber, the NavigateToPage entry style), the search
 // toast (ir in PdfViewer.cs: PdfViewerSearchToastShadow) and the search bar (it in Telerik.Search:
-// PdfViewerSearchContentViewShadow). The generated code declared root and parentValues in a piece that isn't here.
+// PdfViewerSearchContentViewShadow). The generated code declared root and parentValues in a piece that isn't
+// here; TemplateScope declares them once for all ten.
 public partial class PdfViewer
 {
-	private sealed class SelectionMenuMobileTemplateLoader
+	private abstract class TemplateScope
 	{
 		internal object root;
 		internal object[] parentValues;
+	}
 
+	private sealed class SelectionMenuMobileTemplateLoader : TemplateScope
+	{
 		internal object LoadDataTemplate() => new io { root = root, parentValues = parentValues }.LoadDataTemplate();
 	}
 
-	private sealed class SelectionMenuDesktopTemplateLoader
+	private sealed class SelectionMenuDesktopTemplateLoader : TemplateScope
 	{
-		internal object root;
-		internal object[] parentValues;
-
 		internal object LoadDataTemplate() => new ip { root = root, parentValues = parentValues }.LoadDataTemplate();
 	}
 
-	private sealed class NavigateToPageTemplateLoader
+	private sealed class NavigateToPageTemplateLoader : TemplateScope
 	{
-		internal object root;
-		internal object[] parentValues;
-
 		internal object LoadDataTemplate() => new CurrentPageTemplate { root = root, parentValues = parentValues }.LoadDataTemplate();
 	}
 
-	private sealed class SearchToastTemplateLoader
+	private sealed class SearchToastTemplateLoader : TemplateScope
 	{
-		internal object root;
-		internal object[] parentValues;
-
 		internal object LoadDataTemplate() => new ir { root = root, parentValues = parentValues }.LoadDataTemplate();
 	}
 
-	private sealed class SearchContentViewTemplateLoader
+	private sealed class SearchContentViewTemplateLoader : TemplateScope
 	{
-		internal object root;
-		internal object[] parentValues;
-
 		internal object LoadDataTemplate() => new it { root = root, parentValues = parentValues }.LoadDataTemplate();
 	}
 
-	private sealed partial class io
+	private sealed partial class io : TemplateScope
 	{
-		internal object root;
-		internal object[] parentValues;
 	}
 
-	private sealed partial class ip
+	private sealed partial class ip : TemplateScope
 	{
-		internal object root;
-		internal object[] parentValues;
 	}
 
-	private sealed partial class ir
+	private sealed partial class ir : TemplateScope
 	{
-		internal object root;
-		internal object[] parentValues;
 	}
 
-	private sealed partial class it
+	private sealed partial class it : TemplateScope
 	{
-		internal object root;
-		internal object[] parentValues;
 	}
 
-	private sealed partial class CurrentPageTemplate
+	private sealed partial class CurrentPageTemplate : TemplateScope
 	{
-		internal object root;
-		internal object[] parentValues;
 	}
 }
