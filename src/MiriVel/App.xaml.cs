@@ -44,8 +44,8 @@ namespace MIRIVEL
             {
                 Console.WriteLine($"Error reading Maintenance Mode: {ex.Message}");
             }
-            // When the status check throws, this returns null, so no window is created.
-            return default;
+            // When the status check throws, the maintenance page is shown so a window is still created.
+            return new Window(new MaintenancePage());
         }
     }
 }
