@@ -13,7 +13,7 @@ public partial class AssetsPage : ContentPage
 {
     public AssetsPage()
     {
-       
+        InitializeComponent();
         var viewModel = new AssetPageModels(ApiServices.BaseUrl);
         BindingContext = viewModel;
     }
