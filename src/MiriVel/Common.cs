@@ -112,25 +112,25 @@ namespace MIRIVEL
 
                 if (result != null)
                 {
-                    var originalStream = await result.OpenReadAsync();
-                    // The preview and the caller share this one stream, so each read must rewind
-                    // it first.
-                    var copiedStream = originalStream; 
+                    using var originalStream = await result.OpenReadAsync();
+                    // The picked bytes are buffered once; the preview and the caller each read
+                    // from their own stream over them.
+                    var buffer = new MemoryStream();
+                    await originalStream.CopyToAsync(buffer);
+                    var imageBytes = buffer.ToArray();
+                    var copiedStream = new MemoryStream(imageBytes); 
 
                     // Try to update the dynamic control (e.g., Image)
                     if (dynamicControls.TryGetValue(automationid, out var imageControl))
                     {
                         if (imageControl is Image image)
                         {
-                            // The factory may run more than once; each call rewinds the shared
-                            // stream and hands the image its own copy, leaving the returned stream
-                            // readable.
+                            // The factory may run more than once; each call hands the image its
+                            // own stream over the buffered bytes, leaving the returned stream
+                            // untouched.
                             image.Source = ImageSource.FromStream(() =>
                             {
-                                var ms = new MemoryStream();
-                                copiedStream.Position = 0;
-                                copiedStream.CopyTo(ms);
-                                ms.Position = 0;
+                                var ms = new MemoryStream(imageBytes);
                                 return ms;
                             });
 
