@@ -174,6 +174,13 @@ namespace MIRIVEL
                             await SecureStorage.Default.SetAsync("password", LoginPassword.Text);
                             Preferences.Remove("password");
                         }
+                        else
+                        {
+                            Preferences.Remove("account");
+                            Preferences.Remove("username");
+                            Preferences.Remove("password");
+                            SecureStorage.Default.Remove("password");
+                        }
 
                         // The indicator is hidden before navigating because the return skips
                         // nothing; the finally block still runs and hides it a second time.

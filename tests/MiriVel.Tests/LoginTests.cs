@@ -70,7 +70,7 @@ public class LoginTests(AppFixture fixture)
     }
 
     [Fact]
-    public void RememberMePrefillsTheNextStart()
+    public void RememberMePrefillsTheNextStartAndUntickingItForgets()
     {
         string data = Path.Combine(fixture.Root, "remember-" + Guid.NewGuid().ToString("N"));
         using (var first = fixture.StartApp(data))
@@ -79,12 +79,21 @@ public class LoginTests(AppFixture fixture)
             LogIn(first, "1001", "admin", "password1");
             Assert.Equal("MenuPage", first.CurrentPage.GetType().Name);
         }
-        using var app = fixture.StartApp(data);
+        using (var app = fixture.StartApp(data))
+        {
+            Assert.Equal("1001", Text(app, "LoginAccount"));
+            Assert.Equal("admin", Text(app, "LoginUsername"));
+            Assert.Equal("password1", Text(app, "LoginPassword"));
+            Assert.True(app.OnUi(() => ((CheckBox)app.Find("RememberMeCheck")).IsChecked));
 
-        Assert.Equal("1001", Text(app, "LoginAccount"));
-        Assert.Equal("admin", Text(app, "LoginUsername"));
-        Assert.Equal("password1", Text(app, "LoginPassword"));
-        Assert.True(app.OnUi(() => ((CheckBox)app.Find("RememberMeCheck")).IsChecked));
+            app.Run("set RememberMeCheck false");
+            app.Run("tap LoginButton");
+            Assert.Equal("MenuPage", app.CurrentPage.GetType().Name);
+        }
+        using var last = fixture.StartApp(data);
+
+        Assert.True(string.IsNullOrEmpty(Text(last, "LoginPassword")));
+        Assert.False(last.OnUi(() => ((CheckBox)last.Find("RememberMeCheck")).IsChecked));
     }
 
     [Fact]
