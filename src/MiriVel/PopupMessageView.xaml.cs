@@ -36,6 +36,7 @@ namespace MIRIVEL
             MessageLabel.Text = message;
             CloseButton.Text = closeButton_text;
             PopupBorder.WidthRequest = 300;
+            PopupBorder.ClearValue(Microsoft.Maui.Controls.VisualElement.BackgroundProperty);
             if(berror)
             {
                 PopupBorder.Style = Microsoft.Maui.Controls.Application.Current.Resources["mySharedPopupBorderErrorStyle"] as Microsoft.Maui.Controls.Style;
@@ -61,6 +62,7 @@ namespace MIRIVEL
             MessageLabel.Text = message;
             CloseButton.Text = closeButton_text;
             PopupBorder.WidthRequest = 300;
+            PopupBorder.ClearValue(Microsoft.Maui.Controls.VisualElement.BackgroundProperty);
             if (berror)
             {
                 PopupBorder.Style = Microsoft.Maui.Controls.Application.Current.Resources["mySharedPopupBorderErrorStyle"] as Microsoft.Maui.Controls.Style;
