@@ -138,13 +138,14 @@ public partial class ReservationsPage : ContentPage
 
 		// Start
 		AddToGrid(form, CreateLabel(Localize("Scheduler_EditAppointmentDialog_StartTime"), LabelStyleKey), 7);
-		// Unlike the end row, this layout is not bound to IsReadOnly and is always enabled.
+		// Like the end row, this layout is bound to IsReadOnly.
 		var startLayout = new HorizontalStackLayout
 		{
 			Spacing = 4,
 			HorizontalOptions = LayoutOptions.End,
 			IsEnabled = true
 		};
+		startLayout.SetBinding(VisualElement.IsEnabledProperty, InvertedBinding("IsReadOnly"));
 		var startDatePicker = new RadDatePicker
 		{
 			DisplayStringFormat = "MMMM d, yyyy",
