@@ -25,9 +25,13 @@ public partial class UsersPage : ContentPage
         base.OnBindingContextChanged();
 
 
-        // Assigning BindingContext here raises this override again. Only the isInformationLoaded
-        // check below keeps the form from being rendered twice.
-        BindingContext = new UserInfoViewModel();
+        // Assigning BindingContext here raises this override again, and that nested call
+        // renders the form.
+        if (BindingContext is not UserInfoViewModel)
+        {
+            BindingContext = new UserInfoViewModel();
+            return;
+        }
 
         if (!isInformationLoaded)
         {
