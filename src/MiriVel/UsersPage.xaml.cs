@@ -358,7 +358,8 @@ public partial class UsersPage : ContentPage
         foreach (var field in UserData._typeSpecificFields)
         {
             // Type-specific fields are filled from the user's Meta entries with the same key;
-            // fields without an entry keep whatever value they already had.
+            // fields without an entry are left empty.
+            field.Value = null;
             foreach(var v in SelectedUser.Meta)
             {
                 if (field.Name == v.Key)
@@ -369,6 +370,7 @@ public partial class UsersPage : ContentPage
         }
 
         FormFieldsContainer.Clear();
+        UserData.dynamicControls.Clear(); // Clear stored controls
 
         await UserData.RenderForm(FormFieldsContainer, Users, true);
 

@@ -108,6 +108,14 @@ public class UsersTests(AppFixture fixture)
         app.Run("tap Close");
         Assert.Contains("| carl |  | Carl Santos | active", app.Show());
 
+        // A user stored without the tasks flag doesn't take carl's tick into its form.
+        var doraForm = new FormUrlEncodedContent(new Dictionary<string, string> { ["username"] = "dora", ["password_hash"] = "secret123", ["status"] = "active" });
+        Assert.True(Http.PostAsync($"{Origin}/api/save_users.php?token={Uri.EscapeDataString(AppShell.jwt_token)}&id=0", doraForm).Result.IsSuccessStatusCode);
+        app.Run("tap Refresh");
+        app.Run("select UsersGridView 1");
+        app.Run("tap Edit User");
+        Assert.Contains("CheckBox tasks: [ ]", app.Show());
+
         LogOutAndIn(app, account, "carl", "secret123");
         Assert.Equal("MenuPage", app.CurrentPage.GetType().Name);
     }
