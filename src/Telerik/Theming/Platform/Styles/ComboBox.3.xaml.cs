@@ -102,6 +102,7 @@ namespace Telerik.Theming.Platform.Styles
                 // WinUI marks the chosen entry with the side bar, every other platform with the
                 // tick; only one of the two is placed in the grid.
                 View selectionView = platform == DevicePlatform.WinUI ? selectionIndicator : selectionTick;
+                selectionView.SetBinding(VisualElement.IsVisibleProperty, new Binding("IsSelected", source: item));
 
                 var label = new RadHighlightLabel { StyleId = "label" };
                 label.SetBinding(LabelUtils.TextPathProperty, CreateComboBoxBinding("DisplayMemberPath"));
