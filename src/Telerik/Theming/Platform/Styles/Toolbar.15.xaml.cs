@@ -4,7 +4,7 @@ namespace Telerik.Theming.Platform.Styles
     /// Resources come from the compiled XAML; this class adds no members.
     /// </summary>
     [global::Microsoft.Maui.Controls.Xaml.XamlCompilation(global::Microsoft.Maui.Controls.Xaml.XamlCompilationOptions.Compile)]
-    public class Toolbar : global::Microsoft.Maui.Controls.ResourceDictionary
+    public partial class Toolbar : global::Microsoft.Maui.Controls.ResourceDictionary
     {
     }
 }
