@@ -120,9 +120,9 @@ namespace Telerik.Theming.Telerik.Styles
 				// scale range is set there and not in this template.
 				scaleSlider.SetBinding(global::Telerik.Maui.Controls.RadSliderBase.MaximumProperty, CreateTemplateBinding("ResizeScaleMaximum"));
 				scaleSlider.SetBinding(global::Telerik.Maui.Controls.RadSliderBase.MinimumProperty, CreateTemplateBinding("ResizeScaleMinimum"));
-				// The slider's value flows only from ResizeScale to the slider; dragging it does
-				// not write back through this binding.
-				scaleSlider.SetBinding(global::Telerik.Maui.Controls.RadSlider.ValueProperty, CreateTemplateBinding("ResizeScale", global::Microsoft.Maui.Controls.BindingMode.OneWay));
+				// The slider's value flows both ways between ResizeScale and the slider; dragging it
+				// writes back through this binding.
+				scaleSlider.SetBinding(global::Telerik.Maui.Controls.RadSlider.ValueProperty, CreateTemplateBinding("ResizeScale", global::Microsoft.Maui.Controls.BindingMode.TwoWay));
 				scaleLayout.Children.Add(scaleSlider);
 
 				layout.Children.Add(scaleLayout);
