@@ -112,7 +112,7 @@ public partial class AssetsPage : ContentPage
                 {
                     // Emptied first, so a field this asset lacks doesn't keep another asset's value.
                     field.Value = "";
-                    foreach (var meta in SelectedAsset.Meta)
+                    foreach (var meta in SelectedAsset.Meta ?? new())
                         if (field.Name == meta.Key)
                         {
                             field.Value = meta.Value;

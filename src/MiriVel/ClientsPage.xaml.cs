@@ -141,7 +141,7 @@ public partial class ClientsPage
             // exactly, including case, unlike the base fields.
             // Emptied first, so a field this client lacks doesn't keep another client's value.
             field.Value = "";
-            foreach (KeyValuePair<string, string> kvp in SelectedClient.Meta)
+            foreach (KeyValuePair<string, string> kvp in SelectedClient.Meta ?? new())
             {
                 if (field.Name == kvp.Key)
                 {

@@ -319,7 +319,7 @@ namespace MIRIVEL
             foreach (FormField fieldType in RentalData._typeSpecificFields)
             {
                 fieldType.Value = "";
-                foreach (var field in SelectedRental.Meta)
+                foreach (var field in SelectedRental.Meta ?? new())
                 {
                     if (fieldType.Name == field.Key)
                     {

@@ -360,7 +360,7 @@ public partial class UsersPage : ContentPage
             // Type-specific fields are filled from the user's Meta entries with the same key;
             // fields without an entry are left empty.
             field.Value = null;
-            foreach(var v in SelectedUser.Meta)
+            foreach(var v in SelectedUser.Meta ?? new())
             {
                 if (field.Name == v.Key)
                 {
