@@ -7,7 +7,7 @@ namespace Telerik.Theming.Platform.Styles
     /// </summary>
     [XamlCompilation(XamlCompilationOptions.Compile)]
     [XamlFilePath("TelerikTheming\\Styles\\Platform\\Toolbar.xaml")]
-    public class Toolbar  : ResourceDictionary
+    public partial class Toolbar  : ResourceDictionary
     {
     }
 }
