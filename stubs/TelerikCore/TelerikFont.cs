@@ -8,7 +8,7 @@ namespace Telerik.Maui
 {
     /// <summary>
     /// The icon font of the controls: its family name and the text of each icon used. The app
-    /// registers the font under the name "TelerikFont" (MauiProgram.2.cs), and theme pieces name the
+    /// registers the font under the name "TelerikFont" (MauiProgram.TelerikVariant.cs), and theme pieces name the
     /// family either as TelerikFont.Name or as "TelerikFont". The font file is not here, so each icon
     /// is the plain Unicode character of the same shape, which any font can show.
     /// </summary>
