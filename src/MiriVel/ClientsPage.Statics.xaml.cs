@@ -1,6 +1,6 @@
 namespace MIRIVEL;
 
-// The static fields ClientsPage.xaml.cs reads, as AssetsPage.3 holds AssetsPage's: the static upload
+// The static fields ClientsPage.xaml.cs reads, as AssetsPage.Statics holds AssetsPage's: the static upload
 // handlers set them, and the page's next save sends them.
 public partial class ClientsPage : ContentPage
 {

@@ -18,13 +18,13 @@
 
 namespace Telerik.Maui
 {
-    /// <summary>Imported by BusyIndicatorView.xaml.cs, PopupMessageView.xaml.cs and AssetsPage.6.xaml.cs.</summary>
+    /// <summary>Imported by BusyIndicatorView.xaml.cs, PopupMessageView.xaml.cs and AssetsPage.IdCellTemplate.cs.</summary>
     public static class NamespaceAnchor { }
 }
 
 namespace Telerik.Maui.Controls.Primitives
 {
-    /// <summary>Imported by AssetsPage.6.xaml.cs.</summary>
+    /// <summary>Imported by AssetsPage.IdCellTemplate.cs.</summary>
     public static class NamespaceAnchor { }
 }
 
