@@ -1,4 +1,4 @@
-// The constructor of ClientsPage.3, a repeat of the main line (ClientsPage.xaml.cs). Kept out of the build.
+// The constructor of ClientsPage.MetaRowTemplate, a repeat of the main line (ClientsPage.xaml.cs). Kept out of the build.
 namespace MIRIVEL
 {
     public partial class ClientsPage : ContentPage

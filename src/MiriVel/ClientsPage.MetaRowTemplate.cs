@@ -46,7 +46,7 @@ namespace MIRIVEL
             }
         }
 
-        // The row of the meta list: ClientsPage.4 builds it.
+        // The row of the meta list: ClientsPage.FieldDetailTemplate builds it.
         private sealed partial class oc
         {
             internal ClientsPage root;

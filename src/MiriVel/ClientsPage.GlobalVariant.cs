@@ -1,4 +1,4 @@
-// Members of ClientsPage.2 that repeat the main line (ClientsPage.xaml.cs), from another variant of the app
+// Members of ClientsPage.Layout that repeat the main line (ClientsPage.xaml.cs), from another variant of the app
 // (Global.*, SaveModeEnum, RapidsIndexController, route ///ClientDetailsPage). Kept out of the build.
 using System;
 using System.Net.Http;

@@ -89,7 +89,8 @@ public partial class ClientsPage : ContentPage
     }
 
     // The cell and row-detail templates that InitializeComponent names, loaded from the pieces that hold them:
-    // the meta row (ClientsPage.3, its items from ClientsPage.4), Id (.5), Name (.6), Email (.7) and Phone (.8).
+    // the meta row (ClientsPage.MetaRowTemplate, its items from ClientsPage.FieldDetailTemplate), Id (.IdCellTemplate), Name (.NameCellTemplate),
+    // Email (.EmailCellTemplate) and Phone (.PhoneCellTemplate).
     object LoadMetaRowTemplate() => new ob { root = this }.LoadDataTemplate();
     object LoadIdCellTemplate() => LoadIdTemplate();
     object LoadNameCellTemplate() => new oe().LoadDataTemplate();
