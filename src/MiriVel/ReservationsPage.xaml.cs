@@ -22,7 +22,8 @@ namespace MIRIVEL
 
         public ReservationsPage()
         {
-            // The dialog templates are built in code (ReservationsPage.2 and .3); the dialog styles
+            // The dialog templates are built in code (ReservationsPage.EditAppointmentDialogTemplate and
+            // .PreviewAppointmentDialogTemplate); the dialog styles
             // in the XAML take them by key.
             Resources.Add("SchedulerEditAppointmentDialogTemplate_Mobile", CreateEditAppointmentDialogTemplate());
             Resources.Add("SchedulerPreviewAppointmentDialogTemplate_Mobile", reqUpdateEditCalendarItemTemplate);
