@@ -10,7 +10,7 @@ namespace Telerik.Theming.Telerik.Styles
 {
     public partial class AutoComplete : ResourceDictionary
     {
-        private sealed partial class ae
+        private sealed partial class OutlineTokenTemplate
         {
             internal object LoadDataTemplate()
             {

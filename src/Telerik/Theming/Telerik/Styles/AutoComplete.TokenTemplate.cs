@@ -13,7 +13,7 @@ namespace Telerik.Theming.Telerik.Styles
 {
 	public partial class AutoComplete : global::Microsoft.Maui.Controls.ResourceDictionary
 	{
-		private sealed partial class ad
+		private sealed partial class TokenTemplate
 		{
 			internal object LoadDataTemplate()
 			{
