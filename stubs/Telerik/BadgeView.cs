@@ -1,5 +1,5 @@
 // Stand-in for Telerik UI for .NET MAUI, written from the app's calls (not from the vendor's code).
-// RadBadgeView and its badge (theme: Telerik BadgeView.2.xaml.cs, Platform BadgeView.xaml).
+// RadBadgeView and its badge (theme: Telerik BadgeView.InitializeComponent.cs, Platform BadgeView.xaml).
 // No page of the app uses these controls: they are what the theme's styles target, and they keep
 // the values the styles set.
 
