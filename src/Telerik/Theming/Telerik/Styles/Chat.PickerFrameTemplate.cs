@@ -9,7 +9,7 @@ namespace Telerik.Theming.Telerik.Styles {
     
     public partial class Chat : ResourceDictionary {
         
-        private sealed partial class au {
+        private sealed partial class PickerFrameTemplate {
             
             /// <summary>
             /// Builds one picker frame per call: a bordered container holding a three-row grid of
