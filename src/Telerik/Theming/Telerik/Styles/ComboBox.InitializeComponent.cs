@@ -98,31 +98,31 @@ namespace Telerik.Theming.Telerik.Styles
             this.Add("ComboBoxTokenClearButtonStyle", tokenClearButtonStyle);
 
             var showMoreTemplate = new DataTemplate();
-            showMoreTemplate.LoadTemplate = new bb { root = this, parentValues = new object[] { showMoreTemplate, this } }.LoadDataTemplate;
+            showMoreTemplate.LoadTemplate = new ShowMoreTemplate { root = this, parentValues = new object[] { showMoreTemplate, this } }.LoadDataTemplate;
             this.Add("ComboBoxShowMoreTemplate", showMoreTemplate);
 
             var outlineShowMoreTemplate = new DataTemplate();
-            outlineShowMoreTemplate.LoadTemplate = new bc { root = this, parentValues = new object[] { outlineShowMoreTemplate, this } }.LoadDataTemplate;
+            outlineShowMoreTemplate.LoadTemplate = new OutlineShowMoreTemplate { root = this, parentValues = new object[] { outlineShowMoreTemplate, this } }.LoadDataTemplate;
             this.Add("OutlineComboBoxShowMoreTemplate", outlineShowMoreTemplate);
 
             var tokenTemplate = new DataTemplate();
-            tokenTemplate.LoadTemplate = new bd { root = this, parentValues = new object[] { tokenTemplate, this } }.LoadDataTemplate;
+            tokenTemplate.LoadTemplate = new TokenTemplate { root = this, parentValues = new object[] { tokenTemplate, this } }.LoadDataTemplate;
             this.Add("ComboBoxTokenTemplate", tokenTemplate);
 
             var outlineTokenTemplate = new DataTemplate();
-            outlineTokenTemplate.LoadTemplate = new be { root = this, parentValues = new object[] { outlineTokenTemplate, this } }.LoadDataTemplate;
+            outlineTokenTemplate.LoadTemplate = new OutlineTokenTemplate { root = this, parentValues = new object[] { outlineTokenTemplate, this } }.LoadDataTemplate;
             this.Add("OutlineComboBoxTokenTemplate", outlineTokenTemplate);
 
             var dropDownItemTemplate = new DataTemplate();
-            dropDownItemTemplate.LoadTemplate = new bf { root = this, parentValues = new object[] { dropDownItemTemplate, this } }.LoadDataTemplate;
+            dropDownItemTemplate.LoadTemplate = new DropDownItemTemplate { root = this, parentValues = new object[] { dropDownItemTemplate, this } }.LoadDataTemplate;
             this.Add("ComboBoxDropDownItemTemplate", dropDownItemTemplate);
 
             var selectedDropDownItemTemplate = new DataTemplate();
-            selectedDropDownItemTemplate.LoadTemplate = new bg { root = this, parentValues = new object[] { selectedDropDownItemTemplate, this } }.LoadDataTemplate;
+            selectedDropDownItemTemplate.LoadTemplate = new SelectedDropDownItemTemplate { root = this, parentValues = new object[] { selectedDropDownItemTemplate, this } }.LoadDataTemplate;
             this.Add("ComboBoxSelectedDropDownItemTemplate", selectedDropDownItemTemplate);
 
             var noResultsTemplate = new DataTemplate();
-            noResultsTemplate.LoadTemplate = new bh { root = this, parentValues = new object[] { noResultsTemplate, this } }.LoadDataTemplate;
+            noResultsTemplate.LoadTemplate = new NoResultsTemplate { root = this, parentValues = new object[] { noResultsTemplate, this } }.LoadDataTemplate;
             this.Add("ComboBoxNoResultsTemplate", noResultsTemplate);
 
             var textInputStyle = new Style(typeof(RadTextInput))
