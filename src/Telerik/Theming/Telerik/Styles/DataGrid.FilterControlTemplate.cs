@@ -8,7 +8,7 @@ using DistinctValuesFilterView = Telerik.Maui.Controls.DataGrid.DataGridDistinct
 
 namespace Telerik.Theming.Telerik.Styles {
     public partial class DataGrid : global::Microsoft.Maui.Controls.ResourceDictionary {
-        private sealed partial class bt {
+        private sealed partial class FilterControlTemplate {
             internal object LoadDataTemplate() {
                 var rootBorder = new RadBorder();
                 rootBorder.SetValue(VisualElement.StyleProperty, FindResource("DataGridFilterControlRootBorderStyle"));

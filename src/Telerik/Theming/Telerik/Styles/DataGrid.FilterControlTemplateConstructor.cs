@@ -6,12 +6,12 @@ namespace Telerik.Theming.Telerik.Styles;
 [XamlFilePath("TelerikTheming\\Styles\\Telerik\\DataGrid.xaml")]
 public partial class DataGrid : global::Microsoft.Maui.Controls.ResourceDictionary
 {
-	private sealed partial class bt
+	private sealed partial class FilterControlTemplate
 	{
 		/// <summary>
 		/// The constructor is empty, so creating an instance runs no setup.
 		/// </summary>
-		public bt()
+		public FilterControlTemplate()
 		{
 		}
 	}
