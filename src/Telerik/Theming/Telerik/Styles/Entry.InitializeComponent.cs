@@ -202,7 +202,7 @@ namespace Telerik.Theming.Telerik.Styles
 					new Setter { Property = global::Telerik.Maui.Controls.RadMaskedEntryBase.EntryBackgroundColorProperty, Value = DynamicResource("RadAppSurfaceColor") },
 					new Setter { Property = global::Telerik.Maui.Controls.RadMaskedEntryBase.EntryCornerRadiusProperty, Value = new CornerRadius(4d) },
 					new Setter { Property = global::Telerik.Maui.Controls.RadMaskedEntryBase.ClearButtonStyleProperty, Value = this["EntryClearButtonStyle"] },
-					new Setter { Property = global::Telerik.Maui.Controls.RadMaskedEntryBase.ControlTemplateProperty, Value = new global::Microsoft.Maui.Controls.ControlTemplate(new bz { root = this }.LoadDataTemplate) }
+					new Setter { Property = global::Telerik.Maui.Controls.RadMaskedEntryBase.ControlTemplateProperty, Value = new global::Microsoft.Maui.Controls.ControlTemplate(new MaskedEntryControlTemplate { root = this }.LoadDataTemplate) }
 				}
 			};
 			this["RadOutlineMaskedEntryBaseStyle"] = new Style(typeof(global::Telerik.Maui.Controls.RadMaskedEntryBase))
@@ -211,7 +211,7 @@ namespace Telerik.Theming.Telerik.Styles
 				Setters =
 				{
 					new Setter { Property = global::Telerik.Maui.Controls.RadMaskedEntryBase.EntryBackgroundColorProperty, Value = Colors.Transparent },
-					new Setter { Property = global::Telerik.Maui.Controls.RadMaskedEntryBase.ControlTemplateProperty, Value = new global::Microsoft.Maui.Controls.ControlTemplate(new ca { root = this }.LoadDataTemplate) }
+					new Setter { Property = global::Telerik.Maui.Controls.RadMaskedEntryBase.ControlTemplateProperty, Value = new global::Microsoft.Maui.Controls.ControlTemplate(new OutlineMaskedEntryControlTemplate { root = this }.LoadDataTemplate) }
 				}
 			};
 			this["RadFlatMaskedEntryBaseStyle"] = new Style(typeof(global::Telerik.Maui.Controls.RadMaskedEntryBase))
@@ -221,7 +221,7 @@ namespace Telerik.Theming.Telerik.Styles
 				{
 					new Setter { Property = global::Telerik.Maui.Controls.RadMaskedEntryBase.EntryBackgroundColorProperty, Value = Colors.Transparent },
 					new Setter { Property = global::Telerik.Maui.Controls.RadMaskedEntryBase.EntryCornerRadiusProperty, Value = new CornerRadius(4d, 4d, 0d, 0d) },
-					new Setter { Property = global::Telerik.Maui.Controls.RadMaskedEntryBase.ControlTemplateProperty, Value = new global::Microsoft.Maui.Controls.ControlTemplate(new cb { root = this }.LoadDataTemplate) }
+					new Setter { Property = global::Telerik.Maui.Controls.RadMaskedEntryBase.ControlTemplateProperty, Value = new global::Microsoft.Maui.Controls.ControlTemplate(new FlatMaskedEntryControlTemplate { root = this }.LoadDataTemplate) }
 				}
 			};
 			this.Add(new Style(typeof(global::Telerik.Maui.Controls.RadEmailMaskedEntry))
