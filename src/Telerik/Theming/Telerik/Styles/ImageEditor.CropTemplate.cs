@@ -6,7 +6,7 @@ namespace Telerik.Theming.Telerik.Styles;
 
 public partial class ImageEditor : ResourceDictionary
 {
-	private sealed partial class cc
+	private sealed partial class CropViewTemplate
 	{
 		internal object LoadDataTemplate()
 		{

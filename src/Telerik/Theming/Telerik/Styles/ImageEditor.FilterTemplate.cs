@@ -8,7 +8,7 @@ namespace Telerik.Theming.Telerik.Styles
 {
 	public partial class ImageEditor : global::Microsoft.Maui.Controls.ResourceDictionary
 	{
-		private sealed partial class ce
+		private sealed partial class FilterViewTemplate
 		{
 			/// <summary>
 			/// Every text, command, range and style binds to the templated parent, so this template
