@@ -1,6 +1,6 @@
 namespace Telerik.Theming.Telerik.Styles;
 
-// The fields of the image dialog's template loader (RichTextEditor.3) that the generated code
+// The fields of the image dialog's template loader (RichTextEditor.ImageDialogTemplate.cs) that the generated code
 // sets; the piece that declared them isn't here.
 public partial class RichTextEditor
 {
