@@ -1,15 +1,15 @@
 namespace Telerik.Theming.Telerik.Styles;
 
-// The fields that SlideView.2's generated InitializeComponent sets on the loaders of the two
-// control templates (di in SlideView.cs, dj in SlideView.3.xaml.cs), declared once for both; the
+// The fields that the generated InitializeComponent of SlideView.InitializeComponent.cs sets on the loaders of the two
+// control templates (SlideViewControlTemplate in SlideView.cs, IndicatorItemControlTemplate in SlideView.IndicatorItemControlTemplate.cs), declared once for both; the
 // generated code declared them in a piece that isn't here.
 public partial class SlideView
 {
-	private sealed partial class di : TemplateScope
+	private sealed partial class SlideViewControlTemplate : TemplateScope
 	{
 	}
 
-	private sealed partial class dj : TemplateScope
+	private sealed partial class IndicatorItemControlTemplate : TemplateScope
 	{
 	}
 

@@ -5,7 +5,7 @@ namespace Telerik.Theming.Telerik.Styles
 {
 	public partial class SlideView : global::Microsoft.Maui.Controls.ResourceDictionary
 	{
-		private sealed partial class di
+		private sealed partial class SlideViewControlTemplate
 		{
 			internal object LoadDataTemplate()
 			{
@@ -347,7 +347,7 @@ namespace Telerik.Theming.Telerik.Styles
 				__namespaceResolver.Add("telerikMauiControls", "clr-namespace:Telerik.Maui.Controls;assembly=Telerik.Maui.Controls");
 				__namespaceResolver.Add("telerikMauiSlideView", "clr-namespace:Telerik.Maui.Controls.SlideView;assembly=Telerik.Maui.Controls");
 				global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider __serviceProvider = new global::Microsoft.Maui.Controls.Xaml.Internals.XamlServiceProvider();
-				__serviceProvider.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IXamlTypeResolver), new global::Microsoft.Maui.Controls.Xaml.Internals.XamlTypeResolver(__namespaceResolver, typeof(di).Assembly));
+				__serviceProvider.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IXamlTypeResolver), new global::Microsoft.Maui.Controls.Xaml.Internals.XamlTypeResolver(__namespaceResolver, typeof(SlideViewControlTemplate).Assembly));
 				return __serviceProvider;
 			}
 		}

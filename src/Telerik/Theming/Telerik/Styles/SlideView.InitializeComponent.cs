@@ -84,7 +84,7 @@ namespace Telerik.Theming.Telerik.Styles
             global::Microsoft.Maui.Controls.Style w00079 = new global::Microsoft.Maui.Controls.Style(typeof(global::Telerik.Maui.Controls.RadSlideView));
             global::Telerik.Theming.Telerik.Styles.SlideView w00080 = this;
             global::Microsoft.Maui.Controls.Internals.NameScope currentNameScope = new global::Microsoft.Maui.Controls.Internals.NameScope();
-            SlideView.di contentValueProvider0 = new SlideView.di();
+            SlideView.SlideViewControlTemplate contentValueProvider0 = new SlideView.SlideViewControlTemplate();
             contentValueProvider0._scope0 = currentNameScope;
             contentValueProvider0._scope1 = currentNameScope;
             contentValueProvider0._scope2 = currentNameScope;
@@ -284,7 +284,7 @@ namespace Telerik.Theming.Telerik.Styles
             global::Microsoft.Maui.Controls.Internals.NameScope w00112 = new global::Microsoft.Maui.Controls.Internals.NameScope();
             contentValueProvider0._scope154 = w00112;
             contentValueProvider0._scope155 = w00112;
-            SlideView.di parentValueProvider0 = contentValueProvider0;
+            SlideView.SlideViewControlTemplate parentValueProvider0 = contentValueProvider0;
             parentValueProvider0.parentValues = new object[2];
             parentValueProvider0.parentValues[0] = w00009;
             parentValueProvider0.parentValues[1] = w00080;
@@ -426,7 +426,7 @@ namespace Telerik.Theming.Telerik.Styles
             w00052.Value = "RadSlideViewIndicatorNavigateToNextItemButton";
             w00053.Setters.Add(w00052);
             w00080.Add("SlideViewVerticalNavigateToNextItemButtonStyle", w00053);
-            SlideView.dj contentValueProvider1 = new SlideView.dj();
+            SlideView.IndicatorItemControlTemplate contentValueProvider1 = new SlideView.IndicatorItemControlTemplate();
             contentValueProvider1._scope0 = currentNameScope;
             contentValueProvider1._scope1 = currentNameScope;
             contentValueProvider1._scope2 = currentNameScope;
@@ -583,7 +583,7 @@ namespace Telerik.Theming.Telerik.Styles
             contentValueProvider1._scope153 = currentNameScope;
             contentValueProvider1._scope154 = w00112;
             contentValueProvider1._scope155 = w00112;
-            SlideView.dj parentValueProvider1 = contentValueProvider1;
+            SlideView.IndicatorItemControlTemplate parentValueProvider1 = contentValueProvider1;
             parentValueProvider1.parentValues = new object[2];
             parentValueProvider1.parentValues[0] = w00054;
             parentValueProvider1.parentValues[1] = w00080;

@@ -6,7 +6,7 @@ namespace Telerik.Theming.Telerik.Styles;
 
 public partial class SlideView : ResourceDictionary
 {
-	private sealed partial class dj
+	private sealed partial class IndicatorItemControlTemplate
 	{
 		internal object LoadDataTemplate()
 		{
