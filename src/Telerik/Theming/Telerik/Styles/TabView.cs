@@ -14,7 +14,7 @@ namespace Telerik.Theming.Telerik.Styles
         private void InitializeComponent()
         {
             var headerTemplate = new ControlTemplate();
-            var headerTemplateLoader = new dk();
+            var headerTemplateLoader = new HeaderControlTemplate();
             headerTemplateLoader.parentValues = new object[] { headerTemplate, this };
             headerTemplateLoader.root = this;
             headerTemplate.LoadTemplate = headerTemplateLoader.LoadDataTemplate;
@@ -34,7 +34,7 @@ namespace Telerik.Theming.Telerik.Styles
             Add("TabViewRightHeaderStyle", CreateDerivedHeaderStyle(new Thickness(1, 0, 0, 0)));
 
             var headerItemTemplate = new ControlTemplate();
-            var headerItemTemplateLoader = new dl();
+            var headerItemTemplateLoader = new HeaderItemControlTemplate();
             headerItemTemplateLoader.parentValues = new object[] { headerItemTemplate, this };
             headerItemTemplateLoader.root = this;
             headerItemTemplate.LoadTemplate = headerItemTemplateLoader.LoadDataTemplate;
