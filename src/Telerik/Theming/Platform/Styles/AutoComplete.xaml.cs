@@ -7,7 +7,7 @@ namespace Telerik.Theming.Platform.Styles
 {
     public partial class AutoComplete : Microsoft.Maui.Controls.ResourceDictionary
     {
-        private sealed partial class en
+        private sealed partial class ItemTemplate
         {
             internal object LoadDataTemplate()
             {

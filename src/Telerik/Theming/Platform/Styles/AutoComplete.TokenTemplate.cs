@@ -10,7 +10,7 @@ namespace Telerik.Theming.Platform.Styles
 {
     public partial class AutoComplete : ResourceDictionary
     {
-        private sealed partial class eo
+        private sealed partial class TokenTemplate
         {
             /// <summary>
             /// Builds one chip: a rounded border around a dock layout holding the item text and a
