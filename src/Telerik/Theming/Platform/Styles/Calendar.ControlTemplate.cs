@@ -10,7 +10,7 @@ namespace Telerik.Theming.Platform.Styles {
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class Calendar : ResourceDictionary {
 
-        private sealed partial class ev {
+        private sealed partial class CalendarControlTemplate {
 
             /// <summary>
             /// Each call builds a new tree with its own name scope. Every binding uses
