@@ -10,7 +10,7 @@ namespace Telerik.Theming.Platform.Styles
 {
     public partial class Chat : global::Microsoft.Maui.Controls.ResourceDictionary
     {
-        private sealed partial class fz
+        private sealed partial class ChatControlTemplate
         {
             internal object LoadDataTemplate()
             {

@@ -23,7 +23,7 @@ namespace Telerik.Theming.Platform.Styles
 {
 	public partial class Chat : global::Microsoft.Maui.Controls.ResourceDictionary
 	{
-		private sealed partial class fj
+		private sealed partial class ChatPickerControlTemplate
 		{
 			internal object LoadDataTemplate()
 			{

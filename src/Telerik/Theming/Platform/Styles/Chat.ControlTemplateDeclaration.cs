@@ -10,7 +10,7 @@ namespace Telerik.Theming.Platform.Styles
     /// </summary>
     public partial class Chat : ResourceDictionary
     {
-        private sealed partial class fz
+        private sealed partial class ChatControlTemplate
         {
         }
     }

@@ -1,4 +1,4 @@
-// The constructor of Chat.3: it calls an InitializeComponent that exists nowhere (no Chat.xaml). Kept out of the build.
+// The constructor that was in Chat.StyleHelper.cs: it calls an InitializeComponent that exists nowhere (no Chat.xaml). Kept out of the build.
 namespace Telerik.Theming.Platform.Styles
 {
     public partial class Chat : Microsoft.Maui.Controls.ResourceDictionary
