@@ -9,7 +9,7 @@ namespace Telerik.Theming.Platform.Styles
 {
     public partial class ComboBox : global::Microsoft.Maui.Controls.ResourceDictionary
     {
-        private sealed partial class gi
+        private sealed partial class ItemTemplate
         {
             /// <summary>
             /// Builds one pick-list entry, choosing borders, corners, hover states, selection mark,

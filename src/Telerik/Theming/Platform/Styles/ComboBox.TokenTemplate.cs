@@ -9,7 +9,7 @@ namespace Telerik.Theming.Platform.Styles
 {
     public partial class ComboBox : global::Microsoft.Maui.Controls.ResourceDictionary
     {
-        private sealed partial class gj
+        private sealed partial class TokenTemplate
         {
             /// <summary>
             /// Builds one token per chosen item: a RadBorder around a horizontal row of text and a
