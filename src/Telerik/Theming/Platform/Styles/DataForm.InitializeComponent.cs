@@ -12,11 +12,11 @@ namespace Telerik.Theming.Platform.Styles
         private void InitializeComponent()
         {
             var groupControlTemplate = new ControlTemplate();
-            groupControlTemplate.LoadTemplate = new hl { root = this, parentValues = new object[] { groupControlTemplate, this } }.LoadDataTemplate;
+            groupControlTemplate.LoadTemplate = new GroupControlTemplate { root = this, parentValues = new object[] { groupControlTemplate, this } }.LoadDataTemplate;
             Add("DataFormGroupControlTemplate", groupControlTemplate);
 
             var groupHeaderControlTemplate = new ControlTemplate();
-            groupHeaderControlTemplate.LoadTemplate = new hm { root = this, parentValues = new object[] { groupHeaderControlTemplate, this } }.LoadDataTemplate;
+            groupHeaderControlTemplate.LoadTemplate = new GroupHeaderControlTemplate { root = this, parentValues = new object[] { groupHeaderControlTemplate, this } }.LoadDataTemplate;
             Add("DataFormGroupHeaderControlTemplate", groupHeaderControlTemplate);
 
             var groupHeaderStyle = new Style(typeof(global::Telerik.Maui.Controls.DataFormGroupHeaderView));
@@ -39,7 +39,7 @@ namespace Telerik.Theming.Platform.Styles
             Add("DataFormGroupHeaderImageStyle", groupHeaderImageStyle);
 
             var groupContentControlTemplate = new ControlTemplate();
-            groupContentControlTemplate.LoadTemplate = new hn { root = this, parentValues = new object[] { groupContentControlTemplate, this } }.LoadDataTemplate;
+            groupContentControlTemplate.LoadTemplate = new GroupContentControlTemplate { root = this, parentValues = new object[] { groupContentControlTemplate, this } }.LoadDataTemplate;
             Add("DataFormGroupContentControlTemplate", groupContentControlTemplate);
 
             var groupContentStyle = new Style(typeof(global::Telerik.Maui.Controls.DataFormGroupContentView));
@@ -60,7 +60,7 @@ namespace Telerik.Theming.Platform.Styles
             Add(implicitGroupStyle);
 
             var editorControlTemplate = new ControlTemplate();
-            editorControlTemplate.LoadTemplate = new ho { root = this, parentValues = new object[] { editorControlTemplate, this } }.LoadDataTemplate;
+            editorControlTemplate.LoadTemplate = new EditorControlTemplate { root = this, parentValues = new object[] { editorControlTemplate, this } }.LoadDataTemplate;
             Add("DataFormEditorControlTemplate", editorControlTemplate);
 
             var editorHeaderLabelStyle = new Style(typeof(Label));
@@ -97,7 +97,7 @@ namespace Telerik.Theming.Platform.Styles
             Add(editorStyle);
 
             var validationControlTemplate = new ControlTemplate();
-            validationControlTemplate.LoadTemplate = new hp { root = this, parentValues = new object[] { validationControlTemplate, this } }.LoadDataTemplate;
+            validationControlTemplate.LoadTemplate = new ValidationControlTemplate { root = this, parentValues = new object[] { validationControlTemplate, this } }.LoadDataTemplate;
             Add("DataFormValidationControlTemplate", validationControlTemplate);
 
             var validationStyle = new Style(typeof(global::Telerik.Maui.Controls.DataFormValidationView));
@@ -114,7 +114,7 @@ namespace Telerik.Theming.Platform.Styles
             Add("DataFormErrorLabelStyle", errorLabelStyle);
 
             var validationSummaryControlTemplate = new ControlTemplate();
-            validationSummaryControlTemplate.LoadTemplate = new hq { root = this, parentValues = new object[] { validationSummaryControlTemplate, this } }.LoadDataTemplate;
+            validationSummaryControlTemplate.LoadTemplate = new ValidationSummaryControlTemplate { root = this, parentValues = new object[] { validationSummaryControlTemplate, this } }.LoadDataTemplate;
             Add("DataFormValidationSummaryControlTemplate", validationSummaryControlTemplate);
 
             var validationSummaryStyle = new Style(typeof(global::Telerik.Maui.Controls.DataFormValidationSummaryView));
@@ -141,7 +141,7 @@ namespace Telerik.Theming.Platform.Styles
             Add("DataFormValidationSummaryImageStyle", validationSummaryImageStyle);
 
             var maskedEntryControlTemplate = new ControlTemplate();
-            maskedEntryControlTemplate.LoadTemplate = new hr { root = this, parentValues = new object[] { maskedEntryControlTemplate, this } }.LoadDataTemplate;
+            maskedEntryControlTemplate.LoadTemplate = new MaskedEntryControlTemplate { root = this, parentValues = new object[] { maskedEntryControlTemplate, this } }.LoadDataTemplate;
             Add("DataFormMaskedEntryControlTemplate", maskedEntryControlTemplate);
 
             var entryEditorStyle = new Style(typeof(global::Telerik.Maui.Controls.DataFormRadEntryEditor));
@@ -173,7 +173,7 @@ namespace Telerik.Theming.Platform.Styles
             Add(implicitMultiLineEditorStyle);
 
             var radDataFormControlTemplate = new ControlTemplate();
-            radDataFormControlTemplate.LoadTemplate = new hs { root = this, parentValues = new object[] { radDataFormControlTemplate, this } }.LoadDataTemplate;
+            radDataFormControlTemplate.LoadTemplate = new RadDataFormControlTemplate { root = this, parentValues = new object[] { radDataFormControlTemplate, this } }.LoadDataTemplate;
             Add("RadDataFormControlTemplate", radDataFormControlTemplate);
 
             var radDataFormStyle = new Style(typeof(global::Telerik.Maui.Controls.RadDataForm));
