@@ -7,7 +7,7 @@ namespace Telerik.Theming.Platform.Styles
 {
 	public partial class ImageEditor : global::Microsoft.Maui.Controls.ResourceDictionary
 	{
-		sealed partial class ic
+		sealed partial class FilterTemplate
 		{
 			/// <summary>
 			/// Builds the editor panel; every text, range, value, style and command binds to the
