@@ -7,7 +7,7 @@ namespace Telerik.Theming.Platform.Styles {
 
     public partial class NavigationView : global::Microsoft.Maui.Controls.ResourceDictionary {
 
-        private sealed partial class ie {
+        private sealed partial class NavigationViewTemplate {
 
             /// <summary>
             /// Builds the visual tree once per template instantiation and returns the outer border
