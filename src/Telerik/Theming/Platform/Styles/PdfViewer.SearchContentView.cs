@@ -5,7 +5,7 @@ namespace Telerik.Theming.Platform.Styles
 {
     public partial class PdfViewer : global::Microsoft.Maui.Controls.ResourceDictionary
     {
-        private sealed partial class it
+        private sealed partial class SearchContentViewTemplate
         {
             /// <summary>
             /// Builds a new search toolbar each time it is called and returns it as the template

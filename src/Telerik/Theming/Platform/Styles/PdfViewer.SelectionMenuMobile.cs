@@ -7,7 +7,7 @@ namespace Telerik.Theming.Platform.Styles
 {
 	public partial class PdfViewer : ResourceDictionary
 	{
-		private sealed partial class io
+		private sealed partial class SelectionMenuMobileTemplate
 		{
 			/// <summary>
 			/// Builds the selection pop-up: the arrow sits in the top or bottom row and the toolbar

@@ -7,7 +7,7 @@ namespace Telerik.Theming.Platform.Styles
 {
 	public partial class PdfViewer : ResourceDictionary
 	{
-		private sealed partial class ir
+		private sealed partial class SearchToastTemplate
 		{
 			internal object LoadDataTemplate()
 			{

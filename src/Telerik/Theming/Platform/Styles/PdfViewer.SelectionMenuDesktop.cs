@@ -8,7 +8,7 @@ namespace Telerik.Theming.Platform.Styles
 {
     public partial class PdfViewer : ResourceDictionary
     {
-        private sealed partial class ip
+        private sealed partial class SelectionMenuDesktopTemplate
         {
             internal object LoadDataTemplate()
             {
