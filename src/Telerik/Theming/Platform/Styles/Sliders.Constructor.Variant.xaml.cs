@@ -1,4 +1,4 @@
-// The constructor of Sliders.3: it calls an InitializeComponent that exists nowhere (no Sliders.xaml). Kept out of the build.
+// The constructor that was in Sliders.StyleScope.cs: it calls an InitializeComponent that exists nowhere (no Sliders.xaml). Kept out of the build.
 namespace Telerik.Theming.Platform.Styles
 {
 	public partial class Sliders : global::Microsoft.Maui.Controls.ResourceDictionary
