@@ -1,7 +1,7 @@
 // Stand-in for Telerik UI for .NET MAUI (assembly Telerik.Maui.Core), written from the theme's calls
 // (not from the vendor's code): the icon font that NavigationView.xaml, the TreeView dictionary,
 // Platform SlideView.xaml and Telerik SlideView's generated code take as {x:Static TelerikFont.…}, and
-// the Platform PdfViewer search bar (Telerik.Search.cs) takes in code
+// the Platform PdfViewer search bar (PdfViewer.SearchContentView.cs) takes in code
 // (the telerik XAML namespace maps to it through an XmlnsDefinition in stubs/Telerik/Namespaces.cs).
 
 namespace Telerik.Maui
