@@ -6,7 +6,7 @@ using static MiriVel.Tests.SettingsTests;
 
 namespace MiriVel.Tests;
 
-/// <summary>The assets page's jobs (issue E), through the page as the host starts it, against the stand-in server.</summary>
+/// <summary>The assets page's jobs, through the page as the host starts it, against the stand-in server.</summary>
 [Collection("app")]
 public class AssetsTests(AppFixture fixture)
 {

@@ -6,7 +6,7 @@ using static MiriVel.Tests.SettingsTests;
 
 namespace MiriVel.Tests;
 
-/// <summary>The clients page's jobs (issue F), through the page as the host starts it, against the stand-in server.</summary>
+/// <summary>The clients page's jobs, through the page as the host starts it, against the stand-in server.</summary>
 [Collection("app")]
 public class ClientsTests(AppFixture fixture)
 {

@@ -4,7 +4,7 @@ using static MiriVel.Tests.LoginTests;
 
 namespace MiriVel.Tests;
 
-/// <summary>The dashboard's jobs (issue D), after logging in through the login page.</summary>
+/// <summary>The dashboard's jobs, after logging in through the login page.</summary>
 [Collection("app")]
 public class DashboardTests(AppFixture fixture)
 {

@@ -4,7 +4,7 @@ using MiriVel.Host;
 
 namespace MiriVel.Tests;
 
-/// <summary>The login page's jobs (issue C), through the page as the host starts it, against the stand-in server.</summary>
+/// <summary>The login page's jobs, through the page as the host starts it, against the stand-in server.</summary>
 [Collection("app")]
 public class LoginTests(AppFixture fixture)
 {

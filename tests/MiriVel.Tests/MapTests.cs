@@ -5,7 +5,7 @@ using static MiriVel.Tests.SettingsTests;
 
 namespace MiriVel.Tests;
 
-/// <summary>The map page's jobs (issue M), through the page as the host starts it, against the stand-in server.</summary>
+/// <summary>The map page's jobs, through the page as the host starts it, against the stand-in server.</summary>
 [Collection("app")]
 public class MapTests(AppFixture fixture)
 {

@@ -6,7 +6,7 @@ using static MiriVel.Tests.LoginTests;
 namespace MiriVel.Tests;
 
 /// <summary>
-/// The Rentals page's jobs (issue I), through the page as the host starts it, against the stand-in
+/// The Rentals page's jobs, through the page as the host starts it, against the stand-in
 /// server. Each test works in a new account with one asset (Kayak, with a photo) and one client
 /// (Rico Diaz, with an ID image), stored as the Assets and Clients pages store them.
 /// </summary>

@@ -6,7 +6,7 @@ using static MiriVel.Tests.SettingsTests;
 
 namespace MiriVel.Tests;
 
-/// <summary>The reports page's jobs (issue L), through the page as the host starts it, against the stand-in server.</summary>
+/// <summary>The reports page's jobs, through the page as the host starts it, against the stand-in server.</summary>
 [Collection("app")]
 public class ReportsTests(AppFixture fixture)
 {

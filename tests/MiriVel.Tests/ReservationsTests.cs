@@ -4,7 +4,7 @@ using static MiriVel.Tests.LoginTests;
 
 namespace MiriVel.Tests;
 
-/// <summary>The Reservations page's jobs (issue J), through the page as the host starts it, against the stand-in server.</summary>
+/// <summary>The Reservations page's jobs, through the page as the host starts it, against the stand-in server.</summary>
 [Collection("app")]
 public class ReservationsTests(AppFixture fixture)
 {

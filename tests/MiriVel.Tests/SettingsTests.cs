@@ -3,7 +3,7 @@ using static MiriVel.Tests.LoginTests;
 
 namespace MiriVel.Tests;
 
-/// <summary>The settings page's jobs (issue K), through the page as the host starts it, against the stand-in server.</summary>
+/// <summary>The settings page's jobs, through the page as the host starts it, against the stand-in server.</summary>
 [Collection("app")]
 public class SettingsTests(AppFixture fixture)
 {

@@ -5,7 +5,7 @@ using static MiriVel.Tests.LoginTests;
 
 namespace MiriVel.Tests;
 
-/// <summary>The Tasks page's jobs (issue G), through the page as the host starts it, against the stand-in server.</summary>
+/// <summary>The Tasks page's jobs, through the page as the host starts it, against the stand-in server.</summary>
 [Collection("app")]
 public class TasksTests(AppFixture fixture)
 {

@@ -5,7 +5,7 @@ using static MiriVel.Tests.LoginTests;
 namespace MiriVel.Tests;
 
 /// <summary>
-/// The Users page's jobs (issue H), through the page as the host starts it, against the stand-in
+/// The Users page's jobs, through the page as the host starts it, against the stand-in
 /// server. Each test works in a new account of its own (administrator owner001 / abcd1234).
 /// </summary>
 [Collection("app")]
