@@ -130,8 +130,7 @@ namespace MIRIVEL
                             // untouched.
                             image.Source = ImageSource.FromStream(() =>
                             {
-                                var ms = new MemoryStream(imageBytes);
-                                return ms;
+                                return new MemoryStream(imageBytes);
                             });
 
                             image.IsVisible = true;
