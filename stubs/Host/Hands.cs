@@ -18,7 +18,7 @@ public sealed class Target
 
     public ToolbarItem ToolbarItem { get; internal set; }
 
-    public object Element => (object)Node?.Element ?? ToolbarItem;
+    public object Element => Node?.Element ?? ToolbarItem;
 }
 
 public static class Hands
