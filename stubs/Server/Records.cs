@@ -147,7 +147,7 @@ internal static class Records
                .Select(t => (t, a: d.Assets.FirstOrDefault(a => a.Id == t.AssetId && a.Account == c.Account)))
                .Where(x => Matches(c.Q("search"), x.t.Meta, x.t.Name, x.t.Description, x.t.Status, x.t.Priority, x.t.AssignedContact, x.a?.Name))
                .OrderBy(x => x.t.Id)
-               .Select(x => (object)new
+               .Select(x => new
                {
                    id = x.t.Id, asset_id = x.t.AssetId, asset_name = x.a?.Name ?? "", name = x.t.Name, description = x.t.Description,
                    amount = x.t.Amount, status = x.t.Status, assigned_contact = x.t.AssignedContact,
@@ -205,7 +205,7 @@ internal static class Records
     internal static Task<IResult> GetUsers(Call c) => Task.FromResult(c.Store.Read(d => List(
         d.Users.Where(u => u.Account == c.Account && !u.IsAdmin && Matches(c.Q("search"), u.Meta, u.Username, u.Email, u.FullName, u.Status))
                .OrderBy(u => u.Id)
-               .Select(u => (object)new { id = u.Id, username = u.Username, email = u.Email ?? "", full_name = u.FullName ?? "", status = u.Status, meta = u.Meta ?? new() }))));
+               .Select(u => new { id = u.Id, username = u.Username, email = u.Email ?? "", full_name = u.FullName ?? "", status = u.Status, meta = u.Meta ?? new() }))));
 
     /// <summary>Form fields of users_fields.php; password_hash arrives as the typed password and is hashed here.</summary>
     internal static async Task<IResult> SaveUser(Call c)
@@ -426,7 +426,7 @@ internal static class Records
             d.Transactions.Where(t => t.Account == c.Account && (rentalId == 0 || t.RentalId == rentalId))
                           .Where(t => Matches(c.Q("search"), t.Meta, t.Type, t.Notes, t.Datetime))
                           .OrderBy(t => Store.Date(t.Datetime) ?? DateTime.MinValue).ThenBy(t => t.Id)
-                          .Select(t => (object)new
+                          .Select(t => new
                           {
                               id = t.Id, rental_id = t.RentalId, datetime = t.Datetime, type = t.Type, amount = t.Amount,
                               notes = t.Notes ?? "", notify = t.Notify ?? "", meta = t.Meta ?? new(),
