@@ -28,7 +28,7 @@ public sealed class HostSession : IPlatformApplication, IDisposable
     readonly Renderer _renderer;
     StringBuilder _capture;
     IServiceScope _windowScope;
-    string _pickedFile;
+    string _picked;
     bool _disposed;
 
     HostSession(string dataDir)
@@ -84,7 +84,7 @@ public sealed class HostSession : IPlatformApplication, IDisposable
     public IReadOnlyList<HostDialog> Dialogs => Loop.Look(() => _dialogs.ToList());
 
     /// <summary>What the next file or photo picker (a file) or Google sign-in (an email) answers with (set by the pick command).</summary>
-    public string PickedFile { get => _pickedFile; set => _pickedFile = value; }
+    public string Picked { get => _picked; set => _picked = value; }
 
     /// <summary>What the start printed (the first page, any crash).</summary>
     public string StartOutput { get; private set; }
@@ -325,7 +325,7 @@ public sealed class HostSession : IPlatformApplication, IDisposable
                         Log("[error] pick needs a file or an email");
                         break;
                     }
-                    PickedFile = path;
+                    Picked = path;
                     Log(File.Exists(path) ? $"[pick] the next picker answers with {Path.GetFullPath(path)}"
                         : path.Contains('@') ? $"[pick] the next Google sign-in answers as {path}"
                         : $"[pick] the next picker answers with {Path.GetFullPath(path)} (no such file yet)");
@@ -543,7 +543,7 @@ public sealed class HostSession : IPlatformApplication, IDisposable
     /// <summary>What was named with pick, once; null when nothing was.</summary>
     internal string TakePicked(string what)
     {
-        var picked = Interlocked.Exchange(ref _pickedFile, null);
+        var picked = Interlocked.Exchange(ref _picked, null);
         Log(picked == null ? $"[{what}] nothing was named with pick: the user cancelled" : $"[{what}] chose {picked}");
         return picked;
     }
