@@ -5,7 +5,7 @@ namespace MIRIVEL
     public partial class AssetsPage : global::Microsoft.Maui.Controls.ContentPage
     {
 
-		private sealed partial class ng
+		private sealed partial class NameCellTemplateLoader
 		{
 			internal object LoadDataTemplate()
 			{

@@ -5,7 +5,7 @@ namespace MIRIVEL;
 
 public partial class AssetsPage : ContentPage
 {
-	private sealed partial class nh
+	private sealed partial class TypeCellTemplateLoader
 	{
 		internal object LoadDataTemplate()
 		{

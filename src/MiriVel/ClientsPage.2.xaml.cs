@@ -90,9 +90,9 @@ public partial class ClientsPage : ContentPage
 
     // The cell and row-detail templates that InitializeComponent names, loaded from the pieces that hold them:
     // the meta row (ClientsPage.3, its items from ClientsPage.4), Id (.5), Name (.6), Email (.7) and Phone (.8).
-    object LoadMetaRowTemplate() => new ob { root = this }.LoadDataTemplate();
+    object LoadMetaRowTemplate() => new MetaRowTemplateLoader { root = this }.LoadDataTemplate();
     object LoadIdCellTemplate() => LoadIdTemplate();
-    object LoadNameCellTemplate() => new oe().LoadDataTemplate();
+    object LoadNameCellTemplate() => new NameCellTemplateLoader().LoadDataTemplate();
     object LoadEmailCellTemplate() => CreateEmailTemplate().CreateContent();
     object LoadPhoneCellTemplate() => LoadDataTemplate();
 

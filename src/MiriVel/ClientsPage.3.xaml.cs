@@ -11,7 +11,7 @@ namespace MIRIVEL
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ClientsPage : ContentPage
     {
-        private sealed partial class ob
+        private sealed partial class MetaRowTemplateLoader
         {
             internal ClientsPage root;
 
@@ -38,7 +38,7 @@ namespace MIRIVEL
                 // lists its own entries.
                 clientMetaList.SetBinding(ItemsView.ItemsSourceProperty, "ClientMetaList");
                 // The delegate runs once per created item, giving each item its own views.
-                clientMetaList.ItemTemplate = new DataTemplate(new oc { root = root }.LoadDataTemplate);
+                clientMetaList.ItemTemplate = new DataTemplate(new MetaItemTemplateLoader { root = root }.LoadDataTemplate);
 
                 border.Content = clientMetaList;
                 layout.Children.Add(border);
@@ -47,7 +47,7 @@ namespace MIRIVEL
         }
 
         // The row of the meta list: ClientsPage.4 builds it.
-        private sealed partial class oc
+        private sealed partial class MetaItemTemplateLoader
         {
             internal ClientsPage root;
 

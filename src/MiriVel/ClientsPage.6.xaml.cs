@@ -5,7 +5,7 @@ namespace MIRIVEL;
 
 public partial class ClientsPage : ContentPage
 {
-    private sealed partial class oe
+    private sealed partial class NameCellTemplateLoader
     {
         /// <summary>
         /// Builds a new Label on every call, so each list item gets its own view.

@@ -9,7 +9,7 @@ namespace MIRIVEL
 {
     public partial class UsersPage : global::Microsoft.Maui.Controls.ContentPage
     {
-        private sealed partial class wx
+        private sealed partial class UsernameCellTemplateLoader
         {
             internal object LoadDataTemplate()
             {
