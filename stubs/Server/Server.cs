@@ -275,7 +275,7 @@ internal static class Router
                 if (k == null)
                     d.Checkouts.Add(k = new Checkout { Id = d.NewId(), Account = c.Account, Credits = amt, Created = Store.Now() });
                 if (k.Status == "paid")
-                    return (object)new { status = "success", message = $"{k.Credits} credits added (checkout #{k.Id}).", new_credit_balance = (int?)balance, transaction_id = (int?)k.Id };
+                    return new { status = "success", message = $"{k.Credits} credits added (checkout #{k.Id}).", new_credit_balance = (int?)balance, transaction_id = (int?)k.Id };
                 return new { status = "pending", message = $"Checkout #{k.Id} for {k.Credits} credits is not paid yet.", new_credit_balance = (int?)null, transaction_id = (int?)k.Id };
             });
             return Task.FromResult(Json(reply));
