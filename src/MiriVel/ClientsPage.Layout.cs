@@ -91,9 +91,9 @@ public partial class ClientsPage : ContentPage
     // The cell and row-detail templates that InitializeComponent names, loaded from the pieces that hold them:
     // the meta row (ClientsPage.MetaRowTemplate, its items from ClientsPage.FieldDetailTemplate), Id (.IdCellTemplate), Name (.NameCellTemplate),
     // Email (.EmailCellTemplate) and Phone (.PhoneCellTemplate).
-    object LoadMetaRowTemplate() => new ob { root = this }.LoadDataTemplate();
+    object LoadMetaRowTemplate() => new MetaRowTemplateLoader { root = this }.LoadDataTemplate();
     object LoadIdCellTemplate() => LoadIdTemplate();
-    object LoadNameCellTemplate() => new oe().LoadDataTemplate();
+    object LoadNameCellTemplate() => new NameCellTemplateLoader().LoadDataTemplate();
     object LoadEmailCellTemplate() => CreateEmailTemplate().CreateContent();
     object LoadPhoneCellTemplate() => LoadDataTemplate();
 
