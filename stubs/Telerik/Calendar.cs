@@ -1,5 +1,5 @@
 // Stand-in for Telerik UI for .NET MAUI, written from the app's calls (not from the vendor's code).
-// RadCalendar and the parts of its cells (theme: Telerik/Styles/Calendar.cs).
+// RadCalendar and the parts of its cells (theme: Telerik/Styles/Calendar.InitializeComponent.cs).
 // No page of the app uses these controls: they are what the theme's styles target, and they keep
 // the values the styles set.
 

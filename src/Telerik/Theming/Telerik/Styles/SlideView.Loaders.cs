@@ -1,7 +1,7 @@
 namespace Telerik.Theming.Telerik.Styles;
 
 // The fields that the generated InitializeComponent of SlideView.InitializeComponent.cs sets on the loaders of the two
-// control templates (SlideViewControlTemplate in SlideView.cs, IndicatorItemControlTemplate in SlideView.IndicatorItemControlTemplate.cs), declared once for both; the
+// control templates (SlideViewControlTemplate in SlideView.ControlTemplate.cs, IndicatorItemControlTemplate in SlideView.IndicatorItemControlTemplate.cs), declared once for both; the
 // generated code declared them in a piece that isn't here.
 public partial class SlideView
 {
