@@ -213,9 +213,7 @@ public partial class TasksPage : ContentPage
 			// Type-specific values come from the task's Meta entries by exact key. If a key
 			// appears more than once, the last one wins.
 			fieldType.Value = "";
-			if (SelectedTask.Meta == null)
-				continue;
-			foreach (var field in SelectedTask.Meta)
+			foreach (var field in SelectedTask.Meta ?? new())
 			{
 				if (fieldType.Name == field.Key)
 				{

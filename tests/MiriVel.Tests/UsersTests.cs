@@ -43,6 +43,10 @@ public class UsersTests(AppFixture fixture)
         app.Run("tap Save User");
     }
 
+    /// <summary>Stores a user at the server as the logged-in administrator, with only the given fields.</summary>
+    static void PostUser(Dictionary<string, string> fields) =>
+        Assert.True(Http.PostAsync($"{Origin}/api/save_users.php?token={Uri.EscapeDataString(AppShell.jwt_token)}&id=0", new FormUrlEncodedContent(fields)).Result.IsSuccessStatusCode);
+
     static void LogOutAndIn(HostSession app, string account, string username, string password)
     {
         app.Run("tap Dashboard");
@@ -57,12 +61,11 @@ public class UsersTests(AppFixture fixture)
         Assert.Contains("Label: Users", app.Show());
         Assert.Equal("owner001", Text(app, "AdminUsername"));
 
-        var form = new FormUrlEncodedContent(new Dictionary<string, string>
+        PostUser(new()
         {
             ["username"] = "lena", ["email"] = "lena@example.com", ["full_name"] = "Lena Cruz", ["password_hash"] = "secret123",
             ["status"] = "active", ["rentals"] = "1", ["reports"] = "0",
         });
-        Assert.True(Http.PostAsync($"{Origin}/api/save_users.php?token={Uri.EscapeDataString(AppShell.jwt_token)}&id=0", form).Result.IsSuccessStatusCode);
         app.Run("tap Refresh");
         app.Run("expand UsersGridView 0");
         string screen = app.Show();
@@ -109,8 +112,7 @@ public class UsersTests(AppFixture fixture)
         Assert.Contains("| carl |  | Carl Santos | active", app.Show());
 
         // A user stored without the tasks flag doesn't take carl's tick into its form.
-        var doraForm = new FormUrlEncodedContent(new Dictionary<string, string> { ["username"] = "dora", ["password_hash"] = "secret123", ["status"] = "active" });
-        Assert.True(Http.PostAsync($"{Origin}/api/save_users.php?token={Uri.EscapeDataString(AppShell.jwt_token)}&id=0", doraForm).Result.IsSuccessStatusCode);
+        PostUser(new() { ["username"] = "dora", ["password_hash"] = "secret123", ["status"] = "active" });
         app.Run("tap Refresh");
         app.Run("select UsersGridView 1");
         app.Run("tap Edit User");
