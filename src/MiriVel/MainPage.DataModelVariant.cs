@@ -59,7 +59,7 @@ namespace MIRIVEL
             String sAccount = LoginAccount.Text;
 
             // Check if the username or password is empty
-            if (string.IsNullOrEmpty(LoginUsername.Text.Trim()) || string.IsNullOrEmpty(LoginPassword.Text.Trim()))
+            if (string.IsNullOrEmpty(LoginUsername.Text?.Trim()) || string.IsNullOrEmpty(LoginPassword.Text?.Trim()))
             {
                 ForgotPasswordLayout.IsVisible = true;
 
@@ -370,14 +370,14 @@ namespace MIRIVEL
             }
 
             // Validate inputs
-            if (string.IsNullOrEmpty(SignupUsername.Text.Trim()))
+            if (string.IsNullOrEmpty(SignupUsername.Text?.Trim()))
             {
                 ShowAlert("Required Field", "Username is required to create an account.");
                 SignupUsername.Focus();
                 return;
             }
 
-            if (string.IsNullOrEmpty(SignupPassword.Text.Trim()))
+            if (string.IsNullOrEmpty(SignupPassword.Text?.Trim()))
             {
                 ShowAlert("Required Field", "Password is required to create an account.");
                 SignupPassword.Focus();
@@ -511,7 +511,7 @@ namespace MIRIVEL
             String sAccount = LoginAccount.Text;
 
 			// Check if the username or password is empty
-			if (string.IsNullOrEmpty(LoginUsername.Text.Trim()) || string.IsNullOrEmpty(LoginPassword.Text.Trim()))
+			if (string.IsNullOrEmpty(LoginUsername.Text?.Trim()) || string.IsNullOrEmpty(LoginPassword.Text?.Trim()))
 			{
 				ForgotPasswordLayout.IsVisible = true;
 
@@ -584,6 +584,7 @@ namespace MIRIVEL
                           .GetString();
 
                 ForgotEmail.Text = Split_string(sEMail);              
+                ForgotPasswordLayout.IsVisible = true;
 
                 await ShowSharedPopupAsync("Forgot Password", "An email will be sent to the recorded email address on your account number " + LoginAccount.Text + ". " +
                     "Be sure to confirm the email address in the box below before clicking Send button.");              

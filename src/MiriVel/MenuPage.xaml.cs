@@ -314,10 +314,12 @@ public partial class MenuPage : ContentPage
         catch (OperationCanceledException)
         {
             // user canceled or app closed; ignore quietly
+            BusyIndicator.Show(false);
         }
         catch (Exception ex)
         {
             // A deserialization failure lands here as well, not in the null check above.
+            BusyIndicator.Show(false);
             SharedPopup.Show("Payment status error: " + ex.Message, false);
         }
     }

@@ -71,7 +71,8 @@ namespace MIRIVEL
                 // Send POST request
                 var response = await httpClient.PostAsync($"{HostApp.Url("https://api.rentals.example/api/")}save_signature.php?token={encodedToken}", content);
                 string responseString = await response.Content.ReadAsStringAsync();
-                dynamic json = JsonConvert.DeserializeObject(responseString);
+                dynamic json = null;
+                try { json = JsonConvert.DeserializeObject(responseString); } catch (JsonReaderException) { }
                 // Read before the status check so both failure popups can show the server's error
                 // text, or nothing when the body has no error field.
                 string resData = json?.error;

@@ -323,7 +323,8 @@ public partial class SettingsPage : ContentPage
             var response = await client.PostAsync(HostApp.Url("https://backend.example/api/save_signature_owner.php") + "?token=" + encodedToken, formData);
 
             var json = await response.Content.ReadAsStringAsync();
-            var result = Newtonsoft.Json.JsonConvert.DeserializeObject<dynamic>(json);
+            dynamic result = null;
+            try { result = Newtonsoft.Json.JsonConvert.DeserializeObject<dynamic>(json); } catch (Newtonsoft.Json.JsonReaderException) { }
             string error = result?.error;
 
             if (response.IsSuccessStatusCode)
